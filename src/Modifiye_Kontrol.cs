@@ -1,0 +1,5 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Modifiye_Kontrol : UnityEngine.MonoBehaviour {
+}

@@ -1,0 +1,67 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class aigun : MonoBehaviour
+{
+    public Transform FirePoint;
+
+    public Transform target;
+
+    public float damp;
+
+    public Transform bullet;
+
+    public int savedTime;
+
+    public int chaseRange;
+
+    public aigun()
+    {
+        damp = 1f;
+        chaseRange = 30;
+    }
+
+    public virtual void Start()
+    {
+        this.target = GameObject.FindWithTag("Car").transform;
+    }
+
+    public virtual void Update()
+    {
+        float _distance = Vector3.Distance(this.target.position, transform.position);
+        if ((bool) this.target)
+        {
+            Quaternion _rotation = Quaternion.LookRotation(this.target.position - transform.position);
+            transform.rotation = Quaternion.Slerp(transform.rotation, _rotation, Time.deltaTime * damp);
+            // Fires at most once per whole second while the car is within chaseRange; seconds
+            // divisible by 150, such as 0, 150 and 300, never fire.
+            int _second = ((int) Time.time);
+            int _remainder = (_second % 150);
+            if (!(_distance >= chaseRange) && _remainder != 0)
+            {
+                Shoot(_second);
+            }
+        }
+    }
+
+    public virtual void Shoot(object second)
+    {
+        // second arrives boxed, so the runtime compares values; savedTime keeps the last second
+        // fired, e.g. 151 until 152 begins.
+        if (!RuntimeServices.EqualityOperator(second, savedTime))
+        {
+            Transform _Instance = (Transform) Instantiate(bullet, GameObject.Find("Car").transform.position, UnityEngine.Random.rotation);
+            _Instance.rigidbody.AddForce(transform.forward * 2000);
+            savedTime = RuntimeServices.UnboxInt32(second);
+        }
+    }
+
+    public virtual void OnDrawGizmosSelected()
+    {
+        Gizmos.color = Color.red;
+        // Shows the chaseRange radius in the editor while selected.
+        Gizmos.DrawWireSphere(transform.position, chaseRange);
+    }
+}
