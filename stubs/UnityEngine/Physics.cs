@@ -1,0 +1,196 @@
+// A stand-in for the Unity engine's physics: box colliders, ray casts, wheels and plain rigid bodies.
+// It does no simulation; forces change velocity and the host moves nothing by itself.
+using System;
+
+namespace UnityEngine
+{
+	public class Collider : Component
+	{
+		public bool enabled = true;
+		public bool isTrigger;
+
+		public Bounds bounds
+		{
+			get
+			{
+				Vector3 s = transform.lossyScale;
+				return new Bounds(transform.position, new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z)));
+			}
+		}
+	}
+
+	public struct RaycastHit
+	{
+		public Collider collider;
+		public Vector3 point;
+		public Vector3 normal;
+		public float distance;
+		public Transform transform { get { return collider == null ? null : collider.transform; } }
+	}
+
+	public struct WheelHit
+	{
+		public Collider collider;
+		public Vector3 point;
+		public Vector3 normal;
+		public float force;
+	}
+
+	public static class Physics
+	{
+		public static bool Raycast(Ray ray, out RaycastHit hit)
+		{
+			return Raycast(ray.origin, ray.direction, out hit, float.PositiveInfinity);
+		}
+
+		public static bool Raycast(Ray ray, out RaycastHit hit, float distance)
+		{
+			return Raycast(ray.origin, ray.direction, out hit, distance);
+		}
+
+		public static bool Raycast(Vector3 origin, Vector3 direction, float distance)
+		{
+			RaycastHit hit;
+			return Raycast(origin, direction, out hit, distance);
+		}
+
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
+		{
+			return Cast(origin, direction, out hit, distance, null);
+		}
+
+		// The nearest enabled collider on an active object along the ray; boxes holding the origin
+		// and the caster's own object with its parents are passed over.
+		internal static bool Cast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, Transform self)
+		{
+			hit = default(RaycastHit);
+			Vector3 dir = direction.normalized;
+			float best = distance;
+			foreach (GameObject o in Host.Objects.ToArray())
+			{
+				if (!o.activeInHierarchy)
+					continue;
+				if (self != null && IsAncestor(o.transform, self))
+					continue;
+				foreach (Component c in o.components)
+				{
+					Collider col = c as Collider;
+					if (col == null || !col.enabled || col is WheelCollider)
+						continue;
+					Bounds b = col.bounds;
+					if (b.Contains(origin))
+						continue;
+					float d = b.Cast(origin, dir);
+					if (d >= 0 && d <= best)
+					{
+						best = d;
+						hit.collider = col;
+						hit.distance = d;
+						hit.point = origin + dir * d;
+						hit.normal = -dir;
+					}
+				}
+			}
+			return hit.collider != null;
+		}
+
+		static bool IsAncestor(Transform a, Transform t)
+		{
+			for (; t != null; t = t.parent)
+				if (t == a)
+					return true;
+			return false;
+		}
+	}
+
+	public class WheelCollider : Collider
+	{
+		public float motorTorque;
+		public float brakeTorque;
+		public float steerAngle;
+		public float rpm;
+		public float radius = 0.5f;
+		public float suspensionDistance = 0.1f;
+
+		public bool GetGroundHit(out WheelHit hit)
+		{
+			RaycastHit r;
+			hit = default(WheelHit);
+			if (!enabled || !Physics.Cast(transform.position, -transform.up, out r, radius + suspensionDistance, transform))
+				return false;
+			hit.collider = r.collider;
+			hit.point = r.point;
+			hit.normal = r.normal;
+			hit.force = 1;
+			return true;
+		}
+	}
+
+	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+
+	public class Rigidbody : Component
+	{
+		public Vector3 velocity;
+		public Vector3 angularVelocity;
+		public Vector3 centerOfMass;
+		public bool isKinematic;
+		public bool freezeRotation;
+		public float drag;
+		public float mass = 1;
+
+		public void AddForce(Vector3 force)
+		{
+			AddForce(force, ForceMode.Force);
+		}
+
+		public void AddForce(Vector3 force, ForceMode mode)
+		{
+			if (isKinematic)
+				return;
+			if (mode == ForceMode.Force)
+				velocity += force / mass * Time.fixedDeltaTime;
+			else if (mode == ForceMode.Acceleration)
+				velocity += force * Time.fixedDeltaTime;
+			else if (mode == ForceMode.Impulse)
+				velocity += force / mass;
+			else
+				velocity += force;
+		}
+
+		public void AddForceAtPosition(Vector3 force, Vector3 position)
+		{
+			AddForce(force);
+		}
+	}
+
+	[Flags]
+	public enum CollisionFlags { None = 0, CollidedSides = 1, CollidedAbove = 2, CollidedBelow = 4 }
+
+	public class CharacterController : Collider
+	{
+		public bool isGrounded;
+
+		// Moves the object; the ground is the plane y = 0.
+		public CollisionFlags Move(Vector3 motion)
+		{
+			Vector3 p = transform.position + motion;
+			CollisionFlags flags = CollisionFlags.None;
+			if (p.y <= 0)
+			{
+				p.y = 0;
+				flags = CollisionFlags.CollidedBelow;
+			}
+			transform.position = p;
+			isGrounded = flags != CollisionFlags.None;
+			return flags;
+		}
+	}
+
+	public class Collision
+	{
+		public Collider collider;
+		public Vector3 relativeVelocity;
+		public GameObject gameObject { get { return collider.gameObject; } }
+		public Transform transform { get { return collider.transform; } }
+	}
+}
