@@ -90,10 +90,17 @@ namespace UnityEngine
 
 	public class GUIStyle
 	{
+		public string name = "";
 		public GUIStyleState normal = new GUIStyleState();
 		public GUIStyleState onNormal = new GUIStyleState();
 		public GUIStyleState hover = new GUIStyleState();
 		public GUIStyleState active = new GUIStyleState();
+
+		// A style named in the skin.
+		public static implicit operator GUIStyle(string name)
+		{
+			return new GUIStyle { name = name };
+		}
 	}
 
 	public class GUISkin : Object
