@@ -188,9 +188,9 @@ namespace UnityEngine
 
 	public class Collision
 	{
-		public Collider collider;
 		public Vector3 relativeVelocity;
-		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
+		public GameObject gameObject { get; internal set; }
+		public Collider collider { get { return gameObject.collider; } }
+		public Transform transform { get { return gameObject.transform; } }
 	}
 }
