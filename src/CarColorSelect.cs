@@ -19,6 +19,7 @@ public class CarColorSelect : UnityEngine.MonoBehaviour {
     public int ad = 1;
  
     public void Start () {
+    Main();
     }
  
     /// <summary>
@@ -183,7 +184,7 @@ public class CarColorSelect : UnityEngine.MonoBehaviour {
     }
    
  /// <summary>
- /// Main is not one of the methods Unity calls by name, so it runs only when called. When
+ /// Start calls Main. When
  /// "CarColorSelect" is saved, every GetInt returns that same stored value. When nothing is saved,
  /// each call returns its own default, so ad ends at 11.
  /// </summary>

@@ -624,6 +624,11 @@ public class MenuLevelLock : MonoBehaviour
 		}
 	}
 
+	public virtual void Start()
+	{
+		this.Main();
+	}
+
 	/// <summary>
 	/// PlayerPrefs.GetInt returns 0 for a key that was never saved. With no saved progress, every
 	/// field reads 0, and Update shows levels 1 and 2 unlocked and levels 3 to 24 locked. Before

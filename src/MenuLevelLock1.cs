@@ -208,6 +208,12 @@ public class MenuLevelLock1 : UnityEngine.MonoBehaviour
 
     public virtual void Start()
     {
+        if (DeleteGame)
+        {
+            UnityEngine.PlayerPrefs.DeleteAll();
+            DeleteGame = false;
+        }
+        this.Main();
     }
 
     public virtual void Update()

@@ -544,6 +544,11 @@ public class MenuLevelLocknew : MonoBehaviour
         ToplamPuan.text = ToplamScore.ToString();
     }
     
+    public virtual void Start()
+    {
+        this.Main();
+    }
+
     /// <summary>
     /// Copies saved progress and scores from PlayerPrefs into the public fields, overwriting any
     /// values set in the Inspector. Update uses whatever the fields hold at that time.

@@ -119,6 +119,7 @@ public class zaman : MonoBehaviour
 	public virtual IEnumerator Wait()
 	{
 		yield return new WaitForSeconds(2);
+		SonToplam = Puan;
 		isFinished = true;
 		TP_T.active = true;
 		this.audio.clip = levelup;
