@@ -1,0 +1,64 @@
+// Shared setup of the tests: the engine's state is static, so the tests run one after another, each on
+// a fresh start of the stand-in.
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Play
+{
+	// A fresh start with only the given scenes, the first of them loaded.
+	public static void Scenes(params string[] names)
+	{
+		Host.Reset();
+		foreach (string name in names)
+			Host.Register(name, () => { });
+	}
+
+	// A filled behaviour on a new object of the loaded scene.
+	public static T Add<T>(string name = null) where T : Component
+	{
+		return Host.Fill(new GameObject(name ?? typeof(T).Name).AddComponent<T>());
+	}
+
+	public static object Get(object o, string field)
+	{
+		return o.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
+	}
+
+	public static void Set(object o, string field, object value)
+	{
+		o.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(o, value);
+	}
+}
+
+public class ExampleTest
+{
+	[Fact]
+	public void FinishingLevelTwoSavesItAndUnlocksLevelThree()
+	{
+		Host.Reset();
+		global::Scenes.Register();
+		Host.Frame();
+		Host.Click(650, 340);
+		Assert.Equal("level1new", Application.loadedLevelName);
+		Host.Run(1);
+		global::Scenes.Park();
+		Host.Run(2.5f);
+		global::Scenes.ClickUnlocker();
+		Host.Frame();
+		global::Scenes.TapLevel(2);
+		Host.Frame();
+		Assert.Equal("level2new", Application.loadedLevelName);
+		Host.Run(1);
+		global::Scenes.Park();
+		Host.Run(2.5f);
+		global::Scenes.ClickUnlocker();
+		Host.Frame();
+		Assert.Equal(2, PlayerPrefs.GetInt("SavedLevel2"));
+		MenuLevelLock1 menu = GameObject.Find("LevelMenu").GetComponent<MenuLevelLock1>();
+		Assert.True(menu.level3Unlocked.enabled);
+		Assert.False(menu.level4Unlocked.enabled);
+	}
+}
