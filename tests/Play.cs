@@ -1,5 +1,6 @@
 // Shared setup of the tests: the engine's state is static, so the tests run one after another, each on
 // a fresh start of the stand-in.
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -8,12 +9,41 @@ using Xunit;
 
 public static class Play
 {
-	// A fresh start with only the given scenes, the first of them loaded.
+	// The scenes loaded since the fresh start, in order.
+	public static readonly List<string> Loaded = new List<string>();
+
+	// A fresh start with the given empty scenes, the first of them loaded by one frame.
 	public static void Scenes(params string[] names)
 	{
 		Host.Reset();
+		Loaded.Clear();
 		foreach (string name in names)
-			Host.Register(name, () => { });
+			Host.Register(name, () => Loaded.Add(Application.loadedLevelName));
+		Host.Frame();
+	}
+
+	// Puts a GUI texture at a viewport point, a tenth of the screen in size.
+	public static void Place(GUITexture g, float x, float y)
+	{
+		g.transform.position = new Vector3(x, y, 0);
+		g.transform.localScale = new Vector3(0.1f, 0.1f, 1);
+	}
+
+	public static void Tap(GUITexture g)
+	{
+		Host.Tap(g.GetScreenRect().center.x, g.GetScreenRect().center.y);
+	}
+
+	// A mouse click at the middle of a GUI texture (screen y up).
+	public static void Click(GUITexture g)
+	{
+		Host.Click(g.GetScreenRect().center.x, Screen.height - g.GetScreenRect().center.y);
+	}
+
+	// A click at the middle of a GUI rect (y down).
+	public static void Click(Rect r)
+	{
+		Host.Click(r.center.x, r.center.y);
 	}
 
 	// A filled behaviour on a new object of the loaded scene.
