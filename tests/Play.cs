@@ -12,14 +12,54 @@ public static class Play
 	// The scenes loaded since the fresh start, in order.
 	public static readonly List<string> Loaded = new List<string>();
 
-	// A fresh start with the given empty scenes, the first of them loaded by one frame.
-	public static void Scenes(params string[] names)
+	// A fresh start of the program: the engine's state and the game's static flags as they begin.
+	public static void Reset()
 	{
 		Host.Reset();
 		Loaded.Clear();
+		crash.dead = zaman.isFinished = MenuLevelLock1.DeleteGame = false;
+		arrow_Kontrol.arrow = 1;
+	}
+
+	// A fresh start with the given empty scenes, the first of them loaded by one frame.
+	public static void Scenes(params string[] names)
+	{
+		Reset();
 		foreach (string name in names)
 			Host.Register(name, () => Loaded.Add(Application.loadedLevelName));
 		Host.Frame();
+	}
+
+	// A fresh start whose first scene, "start", holds the behaviour on an object named Menu with a sound
+	// source and a GUI texture at the top left of the screen; the other scenes are empty.
+	public static T Scene<T>(params string[] others) where T : Component
+	{
+		Reset();
+		Host.Register("start", () =>
+		{
+			Loaded.Add("start");
+			T b = Add<T>("Menu");
+			b.gameObject.AddComponent<AudioSource>();
+			Place(b.gameObject.AddComponent<GUITexture>(), 0.05f, 0.95f);
+		});
+		foreach (string name in others)
+			Host.Register(name, () => Loaded.Add(Application.loadedLevelName));
+		Host.Frame();
+		return Find<T>();
+	}
+
+	// The behaviour on the Menu object of the scene now loaded.
+	public static T Find<T>() where T : Component
+	{
+		return GameObject.Find("Menu").GetComponent<T>();
+	}
+
+	// Reloads the first scene and returns its behaviour.
+	public static T Again<T>() where T : Component
+	{
+		Application.LoadLevel(0);
+		Host.Frame();
+		return Find<T>();
 	}
 
 	// Puts a GUI texture at a viewport point, a tenth of the screen in size.
@@ -68,7 +108,7 @@ public class ExampleTest
 	[Fact]
 	public void FinishingLevelTwoSavesItAndUnlocksLevelThree()
 	{
-		Host.Reset();
+		Play.Reset();
 		global::Scenes.Register();
 		Host.Frame();
 		Host.Click(650, 340);

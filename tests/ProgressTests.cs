@@ -62,7 +62,6 @@ public class LevelSelectTests
 	public void ArrowsSwitchThePages()
 	{
 		Play.Scenes("levelMenu");
-		arrow_Kontrol.arrow = 1;
 		arrow_Kontrol pager = Play.Add<arrow_Kontrol>();
 		GUITexture right = Play.Add<SagButton>().gameObject.AddComponent<GUITexture>();
 		GUITexture left = Play.Add<solbutton>().gameObject.AddComponent<GUITexture>();
@@ -177,7 +176,7 @@ public class TimedLevelTests
 
 	static zaman Level(int n)
 	{
-		Host.Reset();
+		Play.Reset();
 		global::Scenes.Register();
 		Host.Register("Final", () => { });
 		Application.LoadLevel("level" + n + "new");

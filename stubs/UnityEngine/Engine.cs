@@ -128,6 +128,9 @@ namespace UnityEngine
 		// The host's click of this frame in GUI points, or null.
 		internal static Vector2? click;
 
+		// Text the host typed this frame into the text area under the click, or null.
+		internal static string typed;
+
 		// What was drawn this frame, in order: the host's record of the screen.
 		public static readonly List<KeyValuePair<Rect, object>> drawn = new List<KeyValuePair<Rect, object>>();
 
@@ -153,7 +156,15 @@ namespace UnityEngine
 		public static void Box(Rect r, string text) { Draw(r, text); }
 		public static void Box(Rect r, Texture image) { Draw(r, image); }
 		public static void DrawTexture(Rect r, Texture image) { Draw(r, image); }
-		public static string TextArea(Rect r, string text) { Draw(r, text); return text; }
+		public static string TextArea(Rect r, string text)
+		{
+			Draw(r, text);
+			if (typed == null || !Hit(r))
+				return text;
+			text += typed;
+			typed = null;
+			return text;
+		}
 
 		public static float HorizontalScrollbar(Rect r, float value, float size, float leftValue, float rightValue, GUIStyle style)
 		{
