@@ -17,7 +17,7 @@ public static class Play
 	{
 		Host.Reset();
 		Loaded.Clear();
-		crash.dead = zaman.isFinished = MenuLevelLock1.DeleteGame = false;
+		crash.dead = zaman.isFinished = MenuLevelLock1.DeleteGame = Park.isFinished = false;
 		arrow_Kontrol.arrow = 1;
 	}
 

@@ -1,6 +1,7 @@
 // A stand-in for the Unity engine's physics: box colliders, ray casts, wheels and plain rigid bodies.
 // It does no simulation; forces change velocity and the host moves nothing by itself.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -157,8 +158,19 @@ namespace UnityEngine
 				velocity += force;
 		}
 
+		// The forces pushed at points, in order: the host's record of where the body was pushed.
+		public List<KeyValuePair<Vector3, Vector3>> forcesAt = new List<KeyValuePair<Vector3, Vector3>>();
+
+		internal override Component Copy()
+		{
+			Rigidbody r = (Rigidbody)base.Copy();
+			r.forcesAt = new List<KeyValuePair<Vector3, Vector3>>();
+			return r;
+		}
+
 		public void AddForceAtPosition(Vector3 force, Vector3 position)
 		{
+			forcesAt.Add(new KeyValuePair<Vector3, Vector3>(position, force));
 			AddForce(force);
 		}
 	}
