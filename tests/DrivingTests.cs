@@ -440,3 +440,33 @@ public class TurretTests
 		Assert.True(shell == null);
 	}
 }
+
+public class WalkAndLookTests
+{
+	[Fact]
+	public void GearToggleLookAtAndWalkerFollowTheirInput()
+	{
+		Play.Scenes("level");
+		vites gear = Play.Add<vites>();
+		GameObject eye = new GameObject("Eye");
+		eye.AddComponent<Rigidbody>();
+		SmoothLookAt look = eye.AddComponent<SmoothLookAt>();
+		look.smooth = false;
+		look.target = new GameObject("Target").transform;
+		look.target.position = new Vector3(10, 0, 0);
+		FPSWalker walker = Play.Add<FPSWalker>();
+		walker.transform.position = new Vector3(0, 1, 0);
+		Host.Run(1);
+		Assert.Equal(0, walker.transform.position.y);
+		Assert.True(eye.rigidbody.freezeRotation);
+		Assert.Equal(1, eye.transform.forward.x, 3);
+		Host.Click(Screen.width / 28 + 10, Screen.height / 3.5f + 10);
+		Assert.True(gear.gerivites.active && !gear.ilerivites.active);
+		Host.SetAxis("Vertical", 1);
+		Host.Run(1);
+		Assert.Equal(6, walker.transform.position.z, 0);
+		Host.PressKey(KeyCode.Space);
+		Host.Frames(3);
+		Assert.True(walker.transform.position.y > 0);
+	}
+}

@@ -233,3 +233,56 @@ public class TimedLevelTests
 		Assert.Equal(135, zaman.startTime);
 	}
 }
+
+public class ShowcaseTests
+{
+	[Fact]
+	public void LevelMenuButtonsPlayAndMaterialButtonsDoTheirThing()
+	{
+		LevelMenu_Menu menu = Play.Scene<LevelMenu_Menu>("garaj", "levelMenu");
+		Play.Click(new Rect(Screen.width / 60, Screen.height / 1.2f, Screen.width - Screen.width / 1.3f, Screen.height / 7));
+		Assert.Single(Application.openedURLs);
+		Assert.Equal(new[] { menu.Click }, menu.audio.played);
+		Play.Click(new Rect(Screen.width / 1.3f, Screen.height / 1.2f, Screen.width - Screen.width / 1.3f, Screen.height / 7));
+		Assert.Equal("garaj", Application.loadedLevelName);
+		CarChangeColor paint = Play.Add<CarChangeColor>();
+		paint.car.gameObject.AddComponent<Renderer>();
+		Host.Click(662, 243);
+		Assert.Same(paint.blueMat, paint.car.renderer.material);
+		Host.Click(662, 210);
+		Assert.Same(paint.greenMat, paint.car.renderer.material);
+		Host.Click(662, 120);
+		Assert.Same(paint.redMat, paint.car.renderer.material);
+		CarColorChange garage = Play.Add<CarColorChange>();
+		garage.StartCoroutine(garage.Oyna());
+		Host.Run(2.9f);
+		Assert.Equal("garaj", Application.loadedLevelName);
+		Host.Run(0.2f);
+		Assert.Equal("levelMenu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void ShowcasePartsTurnSwingAndChangeStickers()
+	{
+		Play.Scenes("garaj");
+		Car_Rotation stand = Play.Add<Car_Rotation>();
+		Spin spin = Play.Add<Spin>();
+		BacakCirp leg = Play.Add<BacakCirp>();
+		Şahin_sticker_Animasyon sticker = Play.Add<Şahin_sticker_Animasyon>();
+		Host.Run(0.5f);
+		Assert.Equal(60, stand.transform.eulerAngles.y, 0);
+		Assert.Equal(4, spin.transform.eulerAngles.y, 0);
+		Assert.True(sticker.Color_1.active && !sticker.Color_2.active);
+		float least = 0, most = 0;
+		for (int i = 0; i < 100; i++)
+		{
+			Host.Frame();
+			float z = leg.transform.eulerAngles.z > 180 ? leg.transform.eulerAngles.z - 360 : leg.transform.eulerAngles.z;
+			least = Mathf.Min(least, z);
+			most = Mathf.Max(most, z);
+		}
+		Assert.InRange(most, 10, 11);
+		Assert.InRange(least, -11, -10);
+		Assert.InRange(sticker.number, 1, 7);
+	}
+}
