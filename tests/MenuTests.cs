@@ -119,11 +119,9 @@ public class MainMenuTests
 	{
 		credits button = Play.Scene<credits>("Credits");
 		GUITexture g = button.guiTexture;
-		Host.MoveMouse(g.GetScreenRect().center.x, g.GetScreenRect().center.y);
-		Host.Frame();
+		Play.Hover(g, true);
 		Assert.Same(button.ExitHover, g.texture);
-		Host.MoveMouse(0, 0);
-		Host.Frame();
+		Play.Hover(g, false);
 		Assert.Same(button.ExitNormal, g.texture);
 		Play.Click(g);
 		Assert.Equal("Credits", Application.loadedLevelName);
@@ -137,11 +135,9 @@ public class LinkTests
 	{
 		facebook link = Play.Scene<facebook>();
 		GUITexture g = link.guiTexture;
-		Host.MoveMouse(g.GetScreenRect().center.x, g.GetScreenRect().center.y);
-		Host.Frame();
+		Play.Hover(g, true);
 		Assert.Same(link.ExitHover, g.texture);
-		Host.MoveMouse(0, 0);
-		Host.Frame();
+		Play.Hover(g, false);
 		Assert.Same(link.ExitNormal, g.texture);
 		Assert.Empty(Application.openedURLs);
 		Play.Click(g);

@@ -69,6 +69,13 @@ public static class Play
 		g.transform.localScale = new Vector3(0.1f, 0.1f, 1);
 	}
 
+	// One frame with the mouse over the middle of a GUI texture, or off it at the screen's corner.
+	public static void Hover(GUITexture g, bool over)
+	{
+		Host.MoveMouse(over ? g.GetScreenRect().center.x : 0, over ? g.GetScreenRect().center.y : 0);
+		Host.Frame();
+	}
+
 	public static void Tap(GUITexture g)
 	{
 		Host.Tap(g.GetScreenRect().center.x, g.GetScreenRect().center.y);
