@@ -174,10 +174,12 @@ public class Car : MonoBehaviour
 					if (!guideObj.rigidbody.isKinematic)
 					{
 						guideObj.GetComponent<Guide>().MakeConnection();
+						gameScript.connected = true;
 					}
 					else
 					{
 						guideObj.GetComponent<Guide>().DisconnectTrailer();
+						gameScript.connected = false;
 					}
 				}
 				connectPhase = true;

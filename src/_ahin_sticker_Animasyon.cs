@@ -93,10 +93,8 @@ public class Şahin_sticker_Animasyon : MonoBehaviour
 	public virtual IEnumerator Saydir()
 	{
 		yield return new WaitForSeconds(2f);
-		// The int overload excludes the upper bound, so number is 1 to 7. Values 6 and 7 match no
-		// branch in Update and leave the current object shown. 0 only occurs before the first
-		// pick.
-		number = UnityEngine.Random.Range(1, 8);
+		// The int overload excludes the upper bound, so number is 0 to 5, one per object.
+		number = UnityEngine.Random.Range(0, 6);
 		Start();
 	}
 }

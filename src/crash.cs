@@ -4,8 +4,8 @@ using UnityEngine;
 public class crash : MonoBehaviour {
 
 	/// <summary>
-	/// Static, so it survives LoadLevel. The pause menus and the retry button must clear it or the
-	/// crash screen returns.
+	/// Static, so it survives LoadLevel. The pause menus, the retry button and the Menu button
+	/// clear it, or the crash screen would return.
 	/// </summary>
 	public static bool dead;
 
@@ -86,6 +86,7 @@ public class crash : MonoBehaviour {
 				audio.clip = ButtonClcik;
 				audio.Play();
 				zaman.isFinished = false;
+				dead = false;
 				Time.timeScale = 1.0f;
 			}
 	

@@ -63,7 +63,7 @@ public class timert : MonoBehaviour
           
 
             // This displays a label in the upper left of the screen that shows the Countdown time.
-            GUI.Box (new Rect (10,13,150,60), "" +"\n"+ minutes+ ":" + seconds);
+            GUI.Box (new Rect (10,13,150,60), "" +"\n"+ x);
 			
 
 	
