@@ -12,18 +12,15 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public byte[] bytes = new byte[0];
-
 		public Texture2D(int width, int height)
 		{
 			this.width = width;
 			this.height = height;
 		}
 
-		// Keeps the bytes; a PNG's size is read from its header.
+		// A PNG's size is read from its header.
 		public bool LoadImage(byte[] data)
 		{
-			bytes = data;
 			if (data.Length >= 24 && data[1] == 'P' && data[2] == 'N' && data[3] == 'G')
 			{
 				width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
@@ -36,18 +33,16 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Texture mainTexture;
-		public Color color = Color.white;
 	}
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material material = new Material();
 
 		internal override Component Copy()
 		{
 			Renderer r = (Renderer)base.Copy();
-			r.material = new Material { name = material.name, mainTexture = material.mainTexture, color = material.color };
+			r.material = new Material { name = material.name, mainTexture = material.mainTexture };
 			return r;
 		}
 	}
@@ -59,16 +54,12 @@ namespace UnityEngine
 	public class GUITexture : GUIElement
 	{
 		public Texture texture;
-		public Color color = Color.white;
-
-		// Pixels added to the rectangle that the object's position and scale give in viewport units.
-		public Rect pixelInset;
 
 		public Rect GetScreenRect()
 		{
 			Vector3 p = transform.position, s = transform.localScale;
 			float w = s.x * Screen.width, h = s.y * Screen.height;
-			return new Rect(p.x * Screen.width - w / 2 + pixelInset.x, p.y * Screen.height - h / 2 + pixelInset.y, w + pixelInset.width, h + pixelInset.height);
+			return new Rect(p.x * Screen.width - w / 2, p.y * Screen.height - h / 2, w, h);
 		}
 
 		// The point is in screen pixels, y up, as Input gives it.
@@ -90,24 +81,18 @@ namespace UnityEngine
 
 	public class GUIStyle
 	{
-		public string name = "";
-		public GUIStyleState normal = new GUIStyleState();
 		public GUIStyleState onNormal = new GUIStyleState();
-		public GUIStyleState hover = new GUIStyleState();
-		public GUIStyleState active = new GUIStyleState();
 
 		// A style named in the skin.
 		public static implicit operator GUIStyle(string name)
 		{
-			return new GUIStyle { name = name };
+			return new GUIStyle();
 		}
 	}
 
 	public class GUISkin : Object
 	{
 		public GUIStyle button = new GUIStyle();
-		public GUIStyle label = new GUIStyle();
-		public GUIStyle box = new GUIStyle();
 	}
 
 	public class AudioClip : Object
@@ -118,28 +103,18 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float pitch = 1;
-		public float volume = 1;
-		public bool loop;
 
 		// What this source played, in order: the host's record of the sound.
 		public readonly List<AudioClip> played = new List<AudioClip>();
 
-		public bool isPlaying { get; private set; }
-
 		public void Play()
 		{
 			played.Add(clip);
-			isPlaying = true;
 		}
 
 		public void PlayOneShot(AudioClip clip)
 		{
 			played.Add(clip);
-		}
-
-		public void Stop()
-		{
-			isPlaying = false;
 		}
 
 		internal override Component Copy()
@@ -153,7 +128,6 @@ namespace UnityEngine
 	public static class AudioListener
 	{
 		public static float volume = 1;
-		public static bool pause;
 	}
 
 	public class Camera : Behaviour

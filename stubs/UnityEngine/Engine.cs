@@ -25,23 +25,17 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None,
 		Space,
 		Escape,
 		F,
 		R,
-		F1,
-		UpArrow,
-		DownArrow,
-		LeftArrow,
-		RightArrow
+		F1
 	}
 
 	public enum TouchPhase
 	{
 		Began,
 		Moved,
-		Stationary,
 		Ended,
 		Canceled
 	}
@@ -50,7 +44,6 @@ namespace UnityEngine
 	{
 		public int fingerId;
 		public Vector2 position;
-		public Vector2 deltaPosition;
 		public TouchPhase phase;
 		public int tapCount;
 	}
@@ -60,14 +53,11 @@ namespace UnityEngine
 	{
 		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
-		internal static readonly HashSet<int> mouseHeld = new HashSet<int>(), mouseDown = new HashSet<int>(), mouseUp = new HashSet<int>();
+		internal static readonly HashSet<int> mouseDown = new HashSet<int>(), mouseUp = new HashSet<int>();
 		internal static readonly Dictionary<string, KeyCode> buttons = new Dictionary<string, KeyCode> { { "Jump", KeyCode.Space } };
 
 		public static Vector3 mousePosition;
 		public static Touch[] touches = new Touch[0];
-
-		public static int touchCount { get { return touches.Length; } }
-		public static Touch GetTouch(int index) { return touches[index]; }
 
 		public static float GetAxis(string name)
 		{
@@ -81,7 +71,6 @@ namespace UnityEngine
 		public static bool GetButton(string name) { return GetKey(buttons[name]); }
 		public static bool GetButtonDown(string name) { return GetKeyDown(buttons[name]); }
 		public static bool GetButtonUp(string name) { return GetKeyUp(buttons[name]); }
-		public static bool GetMouseButton(int button) { return mouseHeld.Contains(button); }
 		public static bool GetMouseButtonDown(int button) { return mouseDown.Contains(button); }
 		public static bool GetMouseButtonUp(int button) { return mouseUp.Contains(button); }
 	}
@@ -123,7 +112,6 @@ namespace UnityEngine
 	{
 		public static GUISkin skin = new GUISkin();
 		public static Matrix4x4 matrix = Matrix4x4.identity;
-		public static Color color = Color.white;
 
 		// The host's click of this frame in GUI points, or null.
 		internal static Vector2? click;
@@ -145,16 +133,11 @@ namespace UnityEngine
 		static void Draw(Rect r, object content) { drawn.Add(new KeyValuePair<Rect, object>(r, content)); }
 
 		public static bool Button(Rect r, string text) { Draw(r, text); return Hit(r); }
-		public static bool Button(Rect r, Texture image) { Draw(r, image); return Hit(r); }
-		public static bool Button(Rect r, string text, GUIStyle style) { Draw(r, text); return Hit(r); }
-		public static bool Button(Rect r, Texture image, GUIStyle style) { Draw(r, image); return Hit(r); }
 		public static bool Toggle(Rect r, bool value, string text) { Draw(r, text); return Hit(r) ? !value : value; }
-		public static void Label(Rect r, string text) { Draw(r, text); }
 		public static void Label(Rect r, Texture image) { Draw(r, image); }
 		public static void Label(Rect r, string text, GUIStyle style) { Draw(r, text); }
 		public static void Label(Rect r, Texture image, GUIStyle style) { Draw(r, image); }
 		public static void Box(Rect r, string text) { Draw(r, text); }
-		public static void Box(Rect r, Texture image) { Draw(r, image); }
 		public static void DrawTexture(Rect r, Texture image) { Draw(r, image); }
 		public static string TextArea(Rect r, string text)
 		{
@@ -224,7 +207,6 @@ namespace UnityEngine
 		}
 
 		public static void SetInt(string key, int value) { ints[key] = value; }
-		public static bool HasKey(string key) { return ints.ContainsKey(key); }
 		public static void DeleteAll() { ints.Clear(); }
 	}
 
@@ -262,7 +244,6 @@ namespace UnityEngine
 
 		public bool isDone { get { return fetch.IsCompleted; } }
 		public byte[] bytes { get { return fetch.Status == TaskStatus.RanToCompletion ? fetch.Result : new byte[0]; } }
-		public string error { get { return fetch.IsFaulted ? fetch.Exception.InnerException.Message : null; } }
 
 		public Texture2D texture
 		{

@@ -63,10 +63,6 @@ namespace UnityEngine
 		// A prefab lies outside the scene: it is only copied by Instantiate.
 		internal bool prefab;
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -96,12 +92,10 @@ namespace UnityEngine
 
 		public void SetActive(bool value) { activeSelf = value; }
 
-		public GameObject gameObject { get { return this; } }
 		public Transform transform { get { return (Transform)components[0]; } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
@@ -209,12 +203,9 @@ namespace UnityEngine
 
 		public Transform transform { get { return gameObject.transform; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
-		public Collider collider { get { return gameObject.collider; } }
 		public GUITexture guiTexture { get { return gameObject.guiTexture; } }
-		public GUIText guiText { get { return gameObject.guiText; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public AudioSource audio { get { return gameObject.audio; } }
-		public Camera camera { get { return gameObject.camera; } }
 
 		public string tag
 		{
@@ -228,9 +219,7 @@ namespace UnityEngine
 			set { gameObject.active = value; }
 		}
 
-		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
 		internal virtual Component Copy() { return (Component)MemberwiseClone(); }
 	}
@@ -258,7 +247,7 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 	}
 
-	public sealed class Transform : Component, IEnumerable
+	public sealed class Transform : Component
 	{
 		private Vector3 local;
 		private Quaternion localRot = Quaternion.identity;
@@ -297,18 +286,6 @@ namespace UnityEngine
 			set { local = value; }
 		}
 
-		public Quaternion localRotation
-		{
-			get { return localRot; }
-			set { localRot = value; }
-		}
-
-		public Vector3 localEulerAngles
-		{
-			get { return localRot.eulerAngles; }
-			set { localRot = Quaternion.Euler(value); }
-		}
-
 		public Vector3 position
 		{
 			get { return parentTransform == null ? local : parentTransform.TransformPoint(local); }
@@ -334,8 +311,6 @@ namespace UnityEngine
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public int childCount { get { return children.Count; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
@@ -347,16 +322,7 @@ namespace UnityEngine
 			return new Vector3(v.x / s.x, v.y / s.y, v.z / s.z);
 		}
 
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
-		public void Translate(Vector3 move) { Translate(move, Space.Self); }
-
-		public void Translate(Vector3 move, Space space)
-		{
-			position += space == Space.World ? move : TransformDirection(move);
-		}
-
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
+		public void Translate(Vector3 move) { position += TransformDirection(move); }
 
 		public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
 
@@ -372,27 +338,11 @@ namespace UnityEngine
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 		public void Rotate(float x, float y, float z, Space space) { Rotate(new Vector3(x, y, z), space); }
 
-		public void Rotate(Vector3 axis, float angle)
+		public void LookAt(Transform target)
 		{
-			localRot = localRot * Quaternion.AngleAxis(angle, axis);
+			if (target.position != position)
+				rotation = Quaternion.LookRotation(target.position - position, Vector3.up);
 		}
-
-		public void LookAt(Vector3 target) { LookAt(target, Vector3.up); }
-
-		public void LookAt(Vector3 target, Vector3 worldUp)
-		{
-			if (target != position)
-				rotation = Quaternion.LookRotation(target - position, worldUp);
-		}
-
-		public void LookAt(Transform target) { LookAt(target.position); }
-
-		public Transform Find(string name)
-		{
-			return children.Find(c => c.name == name || c.gameObject.name == name);
-		}
-
-		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 	}
 
 	public enum Space

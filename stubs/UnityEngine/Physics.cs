@@ -7,9 +7,6 @@ namespace UnityEngine
 {
 	public class Collider : Component
 	{
-		public bool enabled = true;
-		public bool isTrigger;
-
 		public Bounds bounds
 		{
 			get
@@ -24,35 +21,19 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public Vector3 point;
-		public Vector3 normal;
-		public float distance;
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
 	public struct WheelHit
 	{
 		public Collider collider;
 		public Vector3 point;
-		public Vector3 normal;
-		public float force;
 	}
 
 	public static class Physics
 	{
-		public static bool Raycast(Ray ray, out RaycastHit hit)
-		{
-			return Raycast(ray.origin, ray.direction, out hit, float.PositiveInfinity);
-		}
-
 		public static bool Raycast(Ray ray, out RaycastHit hit, float distance)
 		{
 			return Raycast(ray.origin, ray.direction, out hit, distance);
-		}
-
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance)
-		{
-			RaycastHit hit;
-			return Raycast(origin, direction, out hit, distance);
 		}
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
@@ -60,7 +41,7 @@ namespace UnityEngine
 			return Cast(origin, direction, out hit, distance, null);
 		}
 
-		// The nearest enabled collider on an active object along the ray; boxes holding the origin
+		// The nearest collider on an active object along the ray; boxes holding the origin
 		// and the caster's own object with its parents are passed over.
 		internal static bool Cast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, Transform self)
 		{
@@ -76,7 +57,7 @@ namespace UnityEngine
 				foreach (Component c in o.components)
 				{
 					Collider col = c as Collider;
-					if (col == null || !col.enabled || col is WheelCollider)
+					if (col == null || col is WheelCollider)
 						continue;
 					Bounds b = col.bounds;
 					if (b.Contains(origin))
@@ -86,9 +67,7 @@ namespace UnityEngine
 					{
 						best = d;
 						hit.collider = col;
-						hit.distance = d;
 						hit.point = origin + dir * d;
-						hit.normal = -dir;
 					}
 				}
 			}
@@ -117,45 +96,27 @@ namespace UnityEngine
 		{
 			RaycastHit r;
 			hit = default(WheelHit);
-			if (!enabled || !Physics.Cast(transform.position, -transform.up, out r, radius + suspensionDistance, transform))
+			if (!Physics.Cast(transform.position, -transform.up, out r, radius + suspensionDistance, transform))
 				return false;
 			hit.collider = r.collider;
 			hit.point = r.point;
-			hit.normal = r.normal;
-			hit.force = 1;
 			return true;
 		}
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
 		public Vector3 centerOfMass;
 		public bool isKinematic;
 		public bool freezeRotation;
 		public float drag;
-		public float mass = 1;
 
+		// A force over one physics step on a body of unit mass.
 		public void AddForce(Vector3 force)
 		{
-			AddForce(force, ForceMode.Force);
-		}
-
-		public void AddForce(Vector3 force, ForceMode mode)
-		{
-			if (isKinematic)
-				return;
-			if (mode == ForceMode.Force)
-				velocity += force / mass * Time.fixedDeltaTime;
-			else if (mode == ForceMode.Acceleration)
+			if (!isKinematic)
 				velocity += force * Time.fixedDeltaTime;
-			else if (mode == ForceMode.Impulse)
-				velocity += force / mass;
-			else
-				velocity += force;
 		}
 
 		// The forces pushed at points, in order: the host's record of where the body was pushed.
@@ -176,12 +137,10 @@ namespace UnityEngine
 	}
 
 	[Flags]
-	public enum CollisionFlags { None = 0, CollidedSides = 1, CollidedAbove = 2, CollidedBelow = 4 }
+	public enum CollisionFlags { None = 0, CollidedBelow = 4 }
 
 	public class CharacterController : Collider
 	{
-		public bool isGrounded;
-
 		// Moves the object; the ground is the plane y = 0.
 		public CollisionFlags Move(Vector3 motion)
 		{
@@ -193,16 +152,12 @@ namespace UnityEngine
 				flags = CollisionFlags.CollidedBelow;
 			}
 			transform.position = p;
-			isGrounded = flags != CollisionFlags.None;
 			return flags;
 		}
 	}
 
 	public class Collision
 	{
-		public Vector3 relativeVelocity;
 		public GameObject gameObject { get; internal set; }
-		public Collider collider { get { return gameObject.collider; } }
-		public Transform transform { get { return gameObject.transform; } }
 	}
 }
