@@ -275,6 +275,8 @@ public class TrailerLevelTests
 	public void FConnectsTheTrailerWithinReachAndFAgainDisconnects()
 	{
 		Level();
+		game g = GameObject.Find("Game").GetComponent<game>();
+		GUITexture pad = GameObject.Find("Connect Pad").guiTexture;
 		GameObject hook = Tagged("Hook", "hook", new Vector3(0, 0, -3));
 		GameObject guide = Tagged("Guide", "guide", new Vector3(0, 0, -3.5f));
 		guide.AddComponent<Rigidbody>();
@@ -289,6 +291,7 @@ public class TrailerLevelTests
 		Host.Frame();
 		Host.ReleaseKey(KeyCode.F);
 		Assert.True(guide.rigidbody.isKinematic);
+		Assert.Same(g.connectedTex, pad.texture);
 		Host.Run(0.6f);
 		Assert.Equal(0, Vector3.Distance(guide.transform.position, hook.transform.position), 4);
 		Assert.Same(hook.transform, guide.transform.parent);
@@ -296,6 +299,7 @@ public class TrailerLevelTests
 		Host.Frame();
 		Assert.Null(guide.transform.parent);
 		Assert.False(guide.rigidbody.isKinematic);
+		Assert.Same(g.disConnectedTex, pad.texture);
 	}
 
 	[Fact]
@@ -372,6 +376,7 @@ public class OlderFinishTests
 		Play.Add<timert>();
 		Host.Run(58.9f);
 		Assert.Single(Play.Loaded);
+		Assert.Contains(GUI.drawn, d => "\n0:00".Equals(d.Value));
 		Host.Run(0.3f);
 		Assert.Equal(2, Play.Loaded.Count);
 	}

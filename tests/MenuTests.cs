@@ -47,7 +47,8 @@ public class TransitionTests
 		Host.Run(2.1f);
 		Assert.False(patch.level.enabled || patch.sayi.enabled);
 		Assert.Equal("7", patch.sayi.text);
-		Assert.Equal(0.5f, bar.scrollPos);
+		Play.Click(new Rect(0, 0, 100, 20));
+		Assert.Equal(50, bar.scrollPos);
 	}
 }
 
@@ -191,6 +192,9 @@ public class CrashTests
 		Hit("crash");
 		Play.Click(ToMenu);
 		Assert.Equal("menupu3", Application.loadedLevelName);
+		car = Play.Again<crash>();
+		Host.Frame();
+		Assert.False(crash.dead || car.CrashDeisgn.active);
 		Assert.Equal(1, Time.timeScale);
 	}
 }
@@ -235,6 +239,7 @@ public class PauseTests
 		duraklat1 menu = Play.Scene<duraklat1>("menupu3");
 		Play.Click(menu.guiTexture);
 		Assert.True(menu.PauseMenuBackGround.active);
+		Assert.Equal(0, Time.timeScale);
 		Play.Click(new Rect(Screen.width / 2.52f, Screen.height / 1.85f, Screen.width - Screen.width / 1.3f, Screen.height / 9));
 		Assert.Equal("menupu3", Application.loadedLevelName);
 		Assert.Equal(1, Time.timeScale);
@@ -245,6 +250,8 @@ public class PauseTests
 	{
 		pause freeze = Play.Scene<pause>();
 		freeze.gameObject.AddComponent<yenile>();
+		Screen.width = 1280;
+		Screen.height = 720;
 		Host.Click(129, 577);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Same(freeze.aTexture, freeze.customSkin2.button.onNormal.background);

@@ -1,6 +1,7 @@
 // Saved progress: the level-select menus, the reset question, the garage colour and the timed levels
 // that write the progress.
 using System.IO;
+using System.Linq;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -283,6 +284,13 @@ public class ShowcaseTests
 		}
 		Assert.InRange(most, 10, 11);
 		Assert.InRange(least, -11, -10);
-		Assert.InRange(sticker.number, 1, 7);
+		GameObject[] shown = { sticker.Color_1, sticker.Color_2, sticker.Color_3, sticker.Color_4, sticker.Color_5, sticker.Color_6 };
+		for (int i = 0; i < 20; i++)
+		{
+			Host.Run(2);
+			Host.Frame();
+			Assert.InRange(sticker.number, 0, 5);
+			Assert.Equal(new[] { sticker.number }, Enumerable.Range(0, 6).Where(n => shown[n].active));
+		}
 	}
 }
