@@ -66,9 +66,9 @@ public class Car : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		// carSpeed is refreshed only while Space is held or after clear. Otherwise it keeps its
-		// last value.
-		if (Input.GetKey(KeyCode.Space) || clear)
+		// carSpeed is refreshed while Space is held, the brake pad is used or after clear.
+		// Otherwise it keeps its last value.
+		if (Input.GetKey(KeyCode.Space) || joyBrake.tapCount > 0 || clear)
 		{
 			// Truncates to int, so 0.19 m/s gives 0.95, which becomes 0.
 			carSpeed = (int)(rigidbody.velocity.magnitude * 5f);

@@ -314,7 +314,6 @@ public class TrailerLevelTests
 		Host.Run(1);
 		Assert.Equal(30, car.frontLeft.steerAngle);
 		Host.SetAxis("Vertical", 0);
-		Host.PressKey(KeyCode.Space);
 		Host.Tap(80, 48);
 		Host.Frame();
 		Assert.Equal(-20, car.frontLeft.motorTorque, 3);
@@ -323,6 +322,10 @@ public class TrailerLevelTests
 		Host.Frame();
 		Assert.Equal(50, car.backRight.brakeTorque);
 		Assert.Equal(0, car.backRight.motorTorque);
+		car.rigidbody.velocity = Vector3.zero;
+		Host.Tap(80, 48);
+		Host.Frame();
+		Assert.Equal(-20, car.frontLeft.motorTorque, 3);
 	}
 }
 
