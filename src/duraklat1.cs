@@ -64,6 +64,7 @@ public class duraklat1 : MonoBehaviour {
 				Application.LoadLevel(Application.loadedLevel);
 				Pause = false;
 				PauseMenuBackGround.active = false;
+				crash.dead = false;
 			}
    		
 			GUI.skin = AnaMenu;
@@ -73,6 +74,7 @@ public class duraklat1 : MonoBehaviour {
 				Pause = false;
 				Application.LoadLevel("menupu3");
 				PauseMenuBackGround.active = false;
+				crash.dead = false;
 			}
 		
 		} 

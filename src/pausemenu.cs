@@ -56,6 +56,7 @@ public class pausemenu : MonoBehaviour {
 			{
 				Time.timeScale = 1;
 				Pause = false;
+				crash.dead = false;
 				Application.LoadLevel("menupu3");
 			}
 		

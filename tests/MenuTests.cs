@@ -202,9 +202,9 @@ public class CrashTests
 public class PauseTests
 {
 	[Fact]
-	public void pausemenuPausesResumesAndRestarts()
+	public void pausemenuPausesResumesRestartsAndLeavesForTheMenu()
 	{
-		Play.Scene<pausemenu>();
+		Play.Scene<pausemenu>("menupu3");
 		Rect button = new Rect(Screen.width / 1.19f, Screen.height / 1000, Screen.width - Screen.width / 1.1f, Screen.height / 9);
 		Play.Click(button);
 		Assert.Equal(0, Time.timeScale);
@@ -216,6 +216,11 @@ public class PauseTests
 		Assert.Equal(2, Play.Loaded.Count);
 		Assert.False(crash.dead);
 		Assert.Equal(1, Time.timeScale);
+		Play.Click(button);
+		crash.dead = true;
+		Play.Click(new Rect(Screen.width / 2.52f, Screen.height / 1.85f, Screen.width - Screen.width / 1.3f, Screen.height / 9));
+		Assert.Equal("menupu3", Application.loadedLevelName);
+		Assert.False(crash.dead);
 	}
 
 	[Fact]
@@ -240,8 +245,10 @@ public class PauseTests
 		Play.Click(menu.guiTexture);
 		Assert.True(menu.PauseMenuBackGround.active);
 		Assert.Equal(0, Time.timeScale);
+		crash.dead = true;
 		Play.Click(new Rect(Screen.width / 2.52f, Screen.height / 1.85f, Screen.width - Screen.width / 1.3f, Screen.height / 9));
 		Assert.Equal("menupu3", Application.loadedLevelName);
+		Assert.False(crash.dead);
 		Assert.Equal(1, Time.timeScale);
 	}
 
