@@ -51,11 +51,19 @@ public class Park : MonoBehaviour
 	
 	
 	/// <summary>
-	/// After 2 seconds this sets the static flag, plays the level-up clip and freezes the game.
+	/// After 2 seconds, if the four wheels still rest on "Park", this sets the static flag, plays the
+	/// level-up clip and freezes the game.
 	/// </summary>
 	virtual public IEnumerator Wait()
 	{
 	 yield return new WaitForSeconds(2f);
+	 WheelHit hitright;
+	 WheelHit hitleft;
+	 WheelHit hit3;
+	 WheelHit hit4;
+	 if (!(wheelRR.GetGroundHit(out hitright) && wheelFL.GetGroundHit(out hitleft) && wheelFR.GetGroundHit(out hit3) && wheelRL.GetGroundHit(out hit4) &&
+		   hitright.collider.gameObject.tag == "Park" && hitleft.collider.gameObject.tag == "Park" && hit3.collider.gameObject.tag == "Park" && hit4.collider.gameObject.tag == "Park"))
+	  yield break;
 	
 	 isFinished = true;
 	 audio.clip = levelup;

@@ -119,6 +119,11 @@ public class zaman : MonoBehaviour
 	public virtual IEnumerator Wait()
 	{
 		yield return new WaitForSeconds(2);
+		// The car may have driven off during the wait, so the four wheels are read again.
+		if (!(wheelRR.GetGroundHit(out hit1) && wheelFL.GetGroundHit(out hit2) && wheelFR.GetGroundHit(out hit3) && wheelRL.GetGroundHit(out hit4) && hit1.collider.gameObject.tag == "Park" && hit2.collider.gameObject.tag == "Park" && hit3.collider.gameObject.tag == "Park" && hit4.collider.gameObject.tag == "Park"))
+		{
+			yield break;
+		}
 		SonToplam = Puan;
 		isFinished = true;
 		TP_T.active = true;

@@ -350,12 +350,17 @@ public class OlderFinishTests
 	}
 
 	[Fact]
-	public void ParkFinishesTwoSecondsAfterTheWheelsRestAndparksonGoesOn()
+	public void ParkFinishesTwoSecondsAfterTheWheelsRestIfTheyStillDoAndparksonGoesOn()
 	{
 		Play.Scenes("level1", "final");
 		Park park = Play.Add<Park>();
 		park.gameObject.AddComponent<AudioSource>();
 		OnSpot(park);
+		Host.Run(0.5f);
+		GameObject.Find("Spot").tag = "Untagged";
+		Host.Run(2);
+		Assert.False(Park.isFinished);
+		GameObject.Find("Spot").tag = "Park";
 		Host.Run(1.9f);
 		Assert.False(Park.isFinished);
 		Host.Run(0.2f);

@@ -186,10 +186,16 @@ public class TimedLevelTests
 	}
 
 	[Fact]
-	public void ParkingFinishesWithTheStarsOfTheTimeLeftAndTheLastLevelLoadsFinal()
+	public void ParkingFinishesIfStillParkedWithTheStarsOfTheTimeLeftAndTheLastLevelLoadsFinal()
 	{
 		zaman timer = Level(20);
-		Host.Run(35);
+		Host.Run(32);
+		Vector3 start = GameObject.Find("Car").transform.position;
+		global::Scenes.Park();
+		Host.Run(0.5f);
+		GameObject.Find("Car").transform.position = start;
+		Host.Run(2);
+		Assert.False(zaman.isFinished);
 		global::Scenes.Park();
 		Host.Run(1.9f);
 		Assert.False(zaman.isFinished);
