@@ -30,9 +30,9 @@ public class aigun : MonoBehaviour
 
     public virtual void Update()
     {
-        float _distance = Vector3.Distance(this.target.position, transform.position);
         if ((bool) this.target)
         {
+            float _distance = Vector3.Distance(this.target.position, transform.position);
             Quaternion _rotation = Quaternion.LookRotation(this.target.position - transform.position);
             transform.rotation = Quaternion.Slerp(transform.rotation, _rotation, Time.deltaTime * damp);
             // Fires at most once per whole second while the car is within chaseRange; seconds
@@ -52,7 +52,7 @@ public class aigun : MonoBehaviour
         // fired, e.g. 151 until 152 begins.
         if (!RuntimeServices.EqualityOperator(second, savedTime))
         {
-            Transform _Instance = (Transform) Instantiate(bullet, GameObject.Find("Car").transform.position, UnityEngine.Random.rotation);
+            Transform _Instance = (Transform) Instantiate(bullet, FirePoint.position, UnityEngine.Random.rotation);
             _Instance.rigidbody.AddForce(transform.forward * 2000);
             savedTime = RuntimeServices.UnboxInt32(second);
         }

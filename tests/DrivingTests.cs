@@ -425,7 +425,7 @@ public class TurretTests
 	}
 
 	[Fact]
-	public void aigunTurnsAndFiresOnceASecondWithinRange()
+	public void aigunTurnsAndFiresFromItsFirePointOnceASecondWithinRange()
 	{
 		Play.Scenes("level1");
 		GameObject car = new GameObject("Car");
@@ -433,8 +433,9 @@ public class TurretTests
 		car.transform.position = new Vector3(10, 0, 0);
 		aigun gun = Play.Add<aigun>();
 		gun.bullet = ShellPrefab().transform;
+		gun.FirePoint.position = new Vector3(0, 1, 0);
 		Host.Run(2.5f);
-		Assert.Equal(2, Host.Objects.Count(o => o.name == "Shell(Clone)"));
+		Assert.Equal(2, Shells(new Vector3(0, 1, 0)).Length);
 		Assert.True(gun.transform.forward.x > 0.5f);
 		car.transform.position = new Vector3(40, 0, 0);
 		Host.Run(2);
