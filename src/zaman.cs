@@ -162,7 +162,8 @@ public class zaman : MonoBehaviour
 			if (GUI.Button(new Rect(Screen.width / 2.44f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
-				Time.timeScale = 1;
+				// The finish screen stays up, so the game stays frozen behind it.
+				Time.timeScale = 0;
 			}
 			GUI.skin = TekrarIcon;
 			if (GUI.Button(new Rect(Screen.width / 2, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
