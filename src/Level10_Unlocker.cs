@@ -57,13 +57,12 @@ public class Level10_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// The cast truncates toward zero, so 44.7 becomes 44 and -0.5 becomes 0.
 		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!(ZamanYildiz < birinci))
+			if (ZamanYildiz >= birinci)
 			{
 				lvl10_3yildiz = true;
 				lvl10_2yildiz = false;
@@ -71,13 +70,13 @@ public class Level10_Unlocker : MonoBehaviour
 			}
 			// Later checks overwrite earlier ones, so where bands overlap the lower grade wins; if
 			// nothing matches, the flags keep their previous values.
-			if (!((float)ZamanYildiz > ikinci) && !((float)ZamanYildiz < ikincison))
+			if (ZamanYildiz <= ikinci && ZamanYildiz >= ikincison)
 			{
 				lvl10_3yildiz = false;
 				lvl10_2yildiz = true;
 				lvl10_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ucuncu) && !((float)ZamanYildiz < ucuncuson))
+			if (ZamanYildiz <= ucuncu && ZamanYildiz >= ucuncuson)
 			{
 				lvl10_3yildiz = false;
 				lvl10_2yildiz = false;
@@ -85,7 +84,7 @@ public class Level10_Unlocker : MonoBehaviour
 			}
 			// The flag is tested before GUI.Button, so only one button is drawn; on a 1120x960
 			// screen it sits near (667, 582) and is 120 wide by 160 high.
-			if (lvl10_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl10_3yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -99,7 +98,7 @@ public class Level10_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl10score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl10_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl10_2yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -111,7 +110,7 @@ public class Level10_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl10score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl10_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl10_1yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;

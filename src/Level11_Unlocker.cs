@@ -61,12 +61,11 @@ public class Level11_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!(ZamanYildiz < birinci))
+			if (ZamanYildiz >= birinci)
 			{
 				lvl11_3yildiz = true;
 				lvl11_2yildiz = false;
@@ -75,19 +74,19 @@ public class Level11_Unlocker : MonoBehaviour
 			// Example: with ikinci 59, ikincison 30 and ucuncu 29, a value of 30 matches only this
 			// band and gives two stars; with ucuncu at 30, the next check would overwrite it with
 			// one star.
-			if (!((float)ZamanYildiz > ikinci) && !((float)ZamanYildiz < ikincison))
+			if (ZamanYildiz <= ikinci && ZamanYildiz >= ikincison)
 			{
 				lvl11_3yildiz = false;
 				lvl11_2yildiz = true;
 				lvl11_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ucuncu) && !((float)ZamanYildiz < ucuncuson))
+			if (ZamanYildiz <= ucuncu && ZamanYildiz >= ucuncuson)
 			{
 				lvl11_3yildiz = false;
 				lvl11_2yildiz = false;
 				lvl11_1yildiz = true;
 			}
-			if (lvl11_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl11_3yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				// Execution continues past LoadLevel, so the sound, the PlayerPrefs writes and the
 				// resets below all run in this same call.
@@ -103,7 +102,7 @@ public class Level11_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl11score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl11_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl11_2yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -115,7 +114,7 @@ public class Level11_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl11score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl11_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl11_1yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;

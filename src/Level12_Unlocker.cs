@@ -55,25 +55,24 @@ public class Level12_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// A timer difference of 9.99 is stored as 9, because the int cast drops the fraction.
 		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!(ZamanYildiz < birinci))
+			if (ZamanYildiz >= birinci)
 			{
 				lvl12_3yildiz = true;
 				lvl12_2yildiz = false;
 				lvl12_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ikinci) && !((float)ZamanYildiz < ikincison))
+			if (ZamanYildiz <= ikinci && ZamanYildiz >= ikincison)
 			{
 				lvl12_3yildiz = false;
 				lvl12_2yildiz = true;
 				lvl12_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ucuncu) && !((float)ZamanYildiz < ucuncuson))
+			if (ZamanYildiz <= ucuncu && ZamanYildiz >= ucuncuson)
 			{
 				lvl12_3yildiz = false;
 				lvl12_2yildiz = false;
@@ -81,7 +80,7 @@ public class Level12_Unlocker : MonoBehaviour
 			}
 			// Screen.height / 6 is integer division; on 1680x1050 the button sits near (1000, 636)
 			// and is 180 wide by 175 high.
-			if (lvl12_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl12_3yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -96,7 +95,7 @@ public class Level12_Unlocker : MonoBehaviour
 				// menu appears.
 				Time.timeScale = 1f;
 			}
-			if (lvl12_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl12_2yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -108,7 +107,7 @@ public class Level12_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl12score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl12_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl12_1yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;

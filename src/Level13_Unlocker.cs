@@ -57,21 +57,20 @@ public class Level13_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// This is read on every pass, so while the flag stays set the grade follows the value at
 		// each pass.
 		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
 		// Nothing is graded or drawn until the shared timer sets isFinished.
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!(ZamanYildiz < birinci))
+			if (ZamanYildiz >= birinci)
 			{
 				lvl13_3yildiz = true;
 				lvl13_2yildiz = false;
 				lvl13_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ikinci) && !((float)ZamanYildiz < ikincison))
+			if (ZamanYildiz <= ikinci && ZamanYildiz >= ikincison)
 			{
 				lvl13_3yildiz = false;
 				lvl13_2yildiz = true;
@@ -79,13 +78,13 @@ public class Level13_Unlocker : MonoBehaviour
 			}
 			// If no band covers the value, such as 27 with ikincison 30 and ucuncu 25, the flags
 			// stay as last set, all false after Start, and no button appears.
-			if (!((float)ZamanYildiz > ucuncu) && !((float)ZamanYildiz < ucuncuson))
+			if (ZamanYildiz <= ucuncu && ZamanYildiz >= ucuncuson)
 			{
 				lvl13_3yildiz = false;
 				lvl13_2yildiz = false;
 				lvl13_1yildiz = true;
 			}
-			if (lvl13_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl13_3yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -99,7 +98,7 @@ public class Level13_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl13score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl13_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl13_2yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -111,7 +110,7 @@ public class Level13_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl13score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl13_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl13_1yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;

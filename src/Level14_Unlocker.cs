@@ -57,28 +57,27 @@ public class Level14_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// Just past zero the cast still yields 0, for example -0.9 becomes 0, so a one-star band
 		// down to 0 still matches.
 		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
 			// The int is compared with the float threshold, so 60 passes a birinci of 59.5 and
 			// earns three stars.
-			if (!(ZamanYildiz < birinci))
+			if (ZamanYildiz >= birinci)
 			{
 				lvl14_3yildiz = true;
 				lvl14_2yildiz = false;
 				lvl14_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ikinci) && !((float)ZamanYildiz < ikincison))
+			if (ZamanYildiz <= ikinci && ZamanYildiz >= ikincison)
 			{
 				lvl14_3yildiz = false;
 				lvl14_2yildiz = true;
 				lvl14_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ucuncu) && !((float)ZamanYildiz < ucuncuson))
+			if (ZamanYildiz <= ucuncu && ZamanYildiz >= ucuncuson)
 			{
 				lvl14_3yildiz = false;
 				lvl14_2yildiz = false;
@@ -86,7 +85,7 @@ public class Level14_Unlocker : MonoBehaviour
 			}
 			// On an 800x480 screen the button sits near (476, 291) and is about 86 wide by 80
 			// high.
-			if (lvl14_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl14_3yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -100,7 +99,7 @@ public class Level14_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl14score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl14_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl14_2yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -112,7 +111,7 @@ public class Level14_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl14score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl14_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl14_1yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;

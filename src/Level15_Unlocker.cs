@@ -60,19 +60,18 @@ public class Level15_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// The fraction is dropped toward zero, so 12.8 seconds left is graded as 12.
 		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!(ZamanYildiz < birinci))
+			if (ZamanYildiz >= birinci)
 			{
 				lvl15_3yildiz = true;
 				lvl15_2yildiz = false;
 				lvl15_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ikinci) && !((float)ZamanYildiz < ikincison))
+			if (ZamanYildiz <= ikinci && ZamanYildiz >= ikincison)
 			{
 				lvl15_3yildiz = false;
 				lvl15_2yildiz = true;
@@ -80,14 +79,14 @@ public class Level15_Unlocker : MonoBehaviour
 			}
 			// One-star band from ucuncuson to ucuncu inclusive; being checked last, it overrides
 			// either earlier grade where bands overlap.
-			if (!((float)ZamanYildiz > ucuncu) && !((float)ZamanYildiz < ucuncuson))
+			if (ZamanYildiz <= ucuncu && ZamanYildiz >= ucuncuson)
 			{
 				lvl15_3yildiz = false;
 				lvl15_2yildiz = false;
 				lvl15_1yildiz = true;
 			}
 			// At 1280x720 the button is placed near (762, 436) and is about 137 wide by 120 high.
-			if (lvl15_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl15_3yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -99,7 +98,7 @@ public class Level15_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl15score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl15_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl15_2yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -113,7 +112,7 @@ public class Level15_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl15score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl15_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl15_1yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;

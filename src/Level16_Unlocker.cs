@@ -57,16 +57,15 @@ public class Level16_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// The value is refreshed on every pass, so the chosen grade can change between passes
 		// while the button is shown.
 		ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
 			// Three stars when the value is at least birinci; a value of 60 with birinci 60
 			// qualifies.
-			if (!(ZamanYildiz < birinci))
+			if (ZamanYildiz >= birinci)
 			{
 				lvl16_3yildiz = true;
 				lvl16_2yildiz = false;
@@ -74,19 +73,19 @@ public class Level16_Unlocker : MonoBehaviour
 			}
 			// The two-star check can override the three-star result if its band reaches up into
 			// the three-star range.
-			if (!((float)ZamanYildiz > ikinci) && !((float)ZamanYildiz < ikincison))
+			if (ZamanYildiz <= ikinci && ZamanYildiz >= ikincison)
 			{
 				lvl16_3yildiz = false;
 				lvl16_2yildiz = true;
 				lvl16_1yildiz = false;
 			}
-			if (!((float)ZamanYildiz > ucuncu) && !((float)ZamanYildiz < ucuncuson))
+			if (ZamanYildiz <= ucuncu && ZamanYildiz >= ucuncuson)
 			{
 				lvl16_3yildiz = false;
 				lvl16_2yildiz = false;
 				lvl16_1yildiz = true;
 			}
-			if (lvl16_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl16_3yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -98,7 +97,7 @@ public class Level16_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl16score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl16_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl16_2yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				// Statements after LoadLevel still run in this call, so the clip, the saves and
 				// the resets all happen.
@@ -112,7 +111,7 @@ public class Level16_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl16score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (lvl16_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.68f, (float)Screen.height / 1.65f, (float)Screen.width - (float)Screen.width / 1.12f, Screen.height / 6), string.Empty))
+			if (lvl16_1yildiz && GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;

@@ -66,21 +66,20 @@ public class Level17_Unlocker : MonoBehaviour
 	}
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// The cast truncates toward zero: with startTime 120, 45.7 s after load gives 74. The
 		// value is recomputed on every GUI call.
-		this.ZamanYildiz = ((int)(zaman.startTime - Time.timeSinceLevelLoad));
+		this.ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (this.ZamanYildiz >= this.birinci)
 			{
 				this.lvl17_3yildiz = true;
 				this.lvl17_2yildiz = false;
 				this.lvl17_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci)&&
-				!((float)this.ZamanYildiz < this.ikincison))
+			if (this.ZamanYildiz <= this.ikinci &&
+				this.ZamanYildiz >= this.ikincison)
 			{
 				this.lvl17_3yildiz = false;
 				this.lvl17_2yildiz = true;
@@ -88,18 +87,18 @@ public class Level17_Unlocker : MonoBehaviour
 			}
 			// Later matches override earlier ones, so where ranges overlap the lower rating wins.
 			// If no range matches, the flags keep their last values.
-			if (!((float)this.ZamanYildiz > this.ucuncu)&&
-				!((float)this.ZamanYildiz < this.ucuncuson))
+			if (this.ZamanYildiz <= this.ucuncu &&
+				this.ZamanYildiz >= this.ucuncuson)
 			{
 				this.lvl17_3yildiz = false;
 				this.lvl17_2yildiz = false;
 				this.lvl17_1yildiz = true;
 			}
-			if (this.lvl17_3yildiz == flag)
+			if (this.lvl17_3yildiz)
 			{
 				// At 1920x1080 the rect is about x 1143, y 655, width 206 and height 180; the
 				// height uses integer division, 1080 / 6.
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -114,9 +113,9 @@ public class Level17_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl17_2yildiz == flag)
+			if (this.lvl17_2yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -129,9 +128,9 @@ public class Level17_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl17_1yildiz == flag)
+			if (this.lvl17_1yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;

@@ -65,20 +65,19 @@ public class Level18_Unlocker : MonoBehaviour
 	}
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// For example, startTime 90 minus 30.2 s gives 59.8, which truncates to 59.
-		this.ZamanYildiz = ((int)(zaman.startTime - Time.timeSinceLevelLoad));
+		this.ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (this.ZamanYildiz >= this.birinci)
 			{
 				this.lvl18_3yildiz = true;
 				this.lvl18_2yildiz = false;
 				this.lvl18_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci)&&
-				!((float)this.ZamanYildiz < this.ikincison))
+			if (this.ZamanYildiz <= this.ikinci &&
+				this.ZamanYildiz >= this.ikincison)
 			{
 				this.lvl18_3yildiz = false;
 				this.lvl18_2yildiz = true;
@@ -86,17 +85,17 @@ public class Level18_Unlocker : MonoBehaviour
 			}
 			// This check runs last, so it beats the two-star result on overlap. With no match at
 			// all, the flags from the earlier frame or from Start stay as they were.
-			if (!((float)this.ZamanYildiz > this.ucuncu)&&
-				!((float)this.ZamanYildiz < this.ucuncuson))
+			if (this.ZamanYildiz <= this.ucuncu &&
+				this.ZamanYildiz >= this.ucuncuson)
 			{
 				this.lvl18_3yildiz = false;
 				this.lvl18_2yildiz = false;
 				this.lvl18_1yildiz = true;
 			}
-			if (this.lvl18_3yildiz == flag)
+			if (this.lvl18_3yildiz)
 			{
 				// At 1280x720 this gives roughly x 762, y 436, width 137 and height 120.
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -111,9 +110,9 @@ public class Level18_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl18_2yildiz == flag)
+			if (this.lvl18_2yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -126,9 +125,9 @@ public class Level18_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl18_1yildiz == flag)
+			if (this.lvl18_1yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;

@@ -65,21 +65,20 @@ public class Level19_Unlocker : MonoBehaviour
 	}
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// The int cast drops the fraction: 60 minus 12.9 s gives 47, and 120 minus 0.5 s gives
 		// 119.
-		this.ZamanYildiz = ((int)(zaman.startTime - Time.timeSinceLevelLoad));
+		this.ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (this.ZamanYildiz >= this.birinci)
 			{
 				this.lvl19_3yildiz = true;
 				this.lvl19_2yildiz = false;
 				this.lvl19_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci)&&
-				!((float)this.ZamanYildiz < this.ikincison))
+			if (this.ZamanYildiz <= this.ikinci &&
+				this.ZamanYildiz >= this.ikincison)
 			{
 				this.lvl19_3yildiz = false;
 				this.lvl19_2yildiz = true;
@@ -87,17 +86,17 @@ public class Level19_Unlocker : MonoBehaviour
 			}
 			// Order matters here: one star overrides two, which overrides three. If nothing
 			// matches, the previous flags are kept.
-			if (!((float)this.ZamanYildiz > this.ucuncu)&&
-				!((float)this.ZamanYildiz < this.ucuncuson))
+			if (this.ZamanYildiz <= this.ucuncu &&
+				this.ZamanYildiz >= this.ucuncuson)
 			{
 				this.lvl19_3yildiz = false;
 				this.lvl19_2yildiz = false;
 				this.lvl19_1yildiz = true;
 			}
-			if (this.lvl19_3yildiz == flag)
+			if (this.lvl19_3yildiz)
 			{
 				// At 800x600 the rect is about x 476, y 364, width 86 and height 100.
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -112,9 +111,9 @@ public class Level19_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl19_2yildiz == flag)
+			if (this.lvl19_2yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -127,9 +126,9 @@ public class Level19_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl19_1yildiz == flag)
+			if (this.lvl19_1yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;

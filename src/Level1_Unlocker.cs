@@ -64,21 +64,20 @@ public class Level1_Unlocker : MonoBehaviour
 	}
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// For example, startTime 120 after 0.5 s gives 119.5, which truncates to 119. A negative
 		// fraction such as -0.5 truncates to 0.
-		this.ZamanYildiz = ((int)(zaman.startTime - Time.timeSinceLevelLoad));
+		this.ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (this.ZamanYildiz >= this.birinci)
 			{
 				this.lvl1_3yildiz = true;
 				this.lvl1_2yildiz = false;
 				this.lvl1_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci)&&
-				!((float)this.ZamanYildiz < this.ikincison))
+			if (this.ZamanYildiz <= this.ikinci &&
+				this.ZamanYildiz >= this.ikincison)
 			{
 				this.lvl1_3yildiz = false;
 				this.lvl1_2yildiz = true;
@@ -86,17 +85,17 @@ public class Level1_Unlocker : MonoBehaviour
 			}
 			// Because later checks override earlier ones, overlapping ranges resolve to the lower
 			// rating. Unmatched times keep the last flags.
-			if (!((float)this.ZamanYildiz > this.ucuncu)&&
-				!((float)this.ZamanYildiz < this.ucuncuson))
+			if (this.ZamanYildiz <= this.ucuncu &&
+				this.ZamanYildiz >= this.ucuncuson)
 			{
 				this.lvl1_3yildiz = false;
 				this.lvl1_2yildiz = false;
 				this.lvl1_1yildiz = true;
 			}
-			if (this.lvl1_3yildiz == flag)
+			if (this.lvl1_3yildiz)
 			{
 				// At 1024x768 the rect is about x 610, y 465, width 110 and height 128.
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -111,9 +110,9 @@ public class Level1_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl1_2yildiz == flag)
+			if (this.lvl1_2yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -126,9 +125,9 @@ public class Level1_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl1_1yildiz == flag)
+			if (this.lvl1_1yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;

@@ -65,20 +65,19 @@ public class Level20_Unlocker : MonoBehaviour
 	}
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// Truncation example: startTime 90 after 30.2 s gives 59.
-		this.ZamanYildiz = ((int)(zaman.startTime - Time.timeSinceLevelLoad));
+		this.ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (this.ZamanYildiz >= this.birinci)
 			{
 				this.lvl20_3yildiz = true;
 				this.lvl20_2yildiz = false;
 				this.lvl20_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci)&&
-				!((float)this.ZamanYildiz < this.ikincison))
+			if (this.ZamanYildiz <= this.ikinci &&
+				this.ZamanYildiz >= this.ikincison)
 			{
 				this.lvl20_3yildiz = false;
 				this.lvl20_2yildiz = true;
@@ -86,17 +85,17 @@ public class Level20_Unlocker : MonoBehaviour
 			}
 			// The last match wins, so overlapping ranges give the lower rating. If no range
 			// matches, the flags stay unchanged from before.
-			if (!((float)this.ZamanYildiz > this.ucuncu)&&
-				!((float)this.ZamanYildiz < this.ucuncuson))
+			if (this.ZamanYildiz <= this.ucuncu &&
+				this.ZamanYildiz >= this.ucuncuson)
 			{
 				this.lvl20_3yildiz = false;
 				this.lvl20_2yildiz = false;
 				this.lvl20_1yildiz = true;
 			}
-			if (this.lvl20_3yildiz == flag)
+			if (this.lvl20_3yildiz)
 			{
 				// At 2560x1440 the rect is about x 1524, y 873, width 274 and height 240.
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("Final");
 					this.audio.clip = this.ButtonClcik;
@@ -110,9 +109,9 @@ public class Level20_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl20_2yildiz == flag)
+			if (this.lvl20_2yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("Final");
 					this.audio.clip = this.ButtonClcik;
@@ -125,9 +124,9 @@ public class Level20_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl20_1yildiz == flag)
+			if (this.lvl20_1yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("Final");
 					this.audio.clip = this.ButtonClcik;

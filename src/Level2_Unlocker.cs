@@ -65,20 +65,19 @@ public class Level2_Unlocker : MonoBehaviour
 	}
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// The int cast truncates: startTime 60 after 12.9 s gives 47.
-		this.ZamanYildiz = ((int)(zaman.startTime - Time.timeSinceLevelLoad));
+		this.ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (this.ZamanYildiz >= this.birinci)
 			{
 				this.lvl2_3yildiz = true;
 				this.lvl2_2yildiz = false;
 				this.lvl2_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci)&&
-				!((float)this.ZamanYildiz < this.ikincison))
+			if (this.ZamanYildiz <= this.ikinci &&
+				this.ZamanYildiz >= this.ikincison)
 			{
 				this.lvl2_3yildiz = false;
 				this.lvl2_2yildiz = true;
@@ -86,18 +85,18 @@ public class Level2_Unlocker : MonoBehaviour
 			}
 			// This final check can override the earlier ones, so the lower rating wins on overlap.
 			// A time in no range keeps the previous flags.
-			if (!((float)this.ZamanYildiz > this.ucuncu)&&
-				!((float)this.ZamanYildiz < this.ucuncuson))
+			if (this.ZamanYildiz <= this.ucuncu &&
+				this.ZamanYildiz >= this.ucuncuson)
 			{
 				this.lvl2_3yildiz = false;
 				this.lvl2_2yildiz = false;
 				this.lvl2_1yildiz = true;
 			}
-			if (this.lvl2_3yildiz == flag)
+			if (this.lvl2_3yildiz)
 			{
 				// At 1000x1000 the height is 166, not 166.67, because 1000 / 6 is integer
 				// division; x is about 595, y about 606 and width about 107.
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -112,9 +111,9 @@ public class Level2_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl2_2yildiz == flag)
+			if (this.lvl2_2yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;
@@ -127,9 +126,9 @@ public class Level2_Unlocker : MonoBehaviour
 					Time.timeScale = 1f;
 				}
 			}
-			if (this.lvl2_1yildiz == flag)
+			if (this.lvl2_1yildiz)
 			{
-				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, (float)(Screen.height / 6)), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 1.68f, Screen.height / 1.65f, Screen.width - Screen.width / 1.12f, Screen.height / 6), string.Empty))
 				{
 					Application.LoadLevel("levelMenu");
 					this.audio.clip = this.ButtonClcik;

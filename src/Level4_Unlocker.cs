@@ -39,13 +39,12 @@ public class Level4_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool win = true;
         // The cast truncates toward zero, so with startTime 120 and 45.7 s since load, 74.3
         // becomes 74.
         ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
         GUI.skin = skinnext;
 
-            if (zaman.isFinished == win)
+            if (zaman.isFinished)
          {
 
 
@@ -68,7 +67,7 @@ public class Level4_Unlocker : MonoBehaviour {
 
 
 
-            if (lvl4_3yildiz == win) // LEVEL COMPLETED
+            if (lvl4_3yildiz) // LEVEL COMPLETED
              {
                 // On a 1920x1080 screen this is x 1142.9, y 654.5 and a size of 205.7 by 180. The
                 // height uses integer division.
@@ -88,7 +87,7 @@ public class Level4_Unlocker : MonoBehaviour {
                     Time.timeScale = 1;
                 }
             }
-            if (lvl4_2yildiz == win) // LEVEL COMPLETED
+            if (lvl4_2yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {
@@ -105,7 +104,7 @@ public class Level4_Unlocker : MonoBehaviour {
                 }
             }
 
-            if (lvl4_1yildiz == win) // LEVEL COMPLETED
+            if (lvl4_1yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {

@@ -41,13 +41,12 @@ public class Level5_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool win = true;
         // With startTime 90 and 30.2 s elapsed, 59.8 truncates to 59, and a negative result such
         // as -0.5 truncates to 0.
         ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
         GUI.skin = skinnext;
 
-            if (zaman.isFinished == win)
+            if (zaman.isFinished)
          {
 
 
@@ -69,7 +68,7 @@ public class Level5_Unlocker : MonoBehaviour {
 
 
 
-            if (lvl5_3yildiz == win) // LEVEL COMPLETED
+            if (lvl5_3yildiz) // LEVEL COMPLETED
              {
                 // Placed at about 59.5% across and 60.6% down, 10.7% of the width wide and a sixth
                 // of the height tall. On a 1280x720 screen that gives 761.9, 436.4, 137.1 and 120.
@@ -89,7 +88,7 @@ public class Level5_Unlocker : MonoBehaviour {
                     Time.timeScale = 1;
                 }
             }
-            if (lvl5_2yildiz == win) // LEVEL COMPLETED
+            if (lvl5_2yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {
@@ -106,7 +105,7 @@ public class Level5_Unlocker : MonoBehaviour {
                 }
             }
 
-            if (lvl5_1yildiz == win) // LEVEL COMPLETED
+            if (lvl5_1yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {

@@ -41,13 +41,12 @@ public class Level6_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool win = true;
         // The elapsed time is counted from scene load rather than from any later timer start, so a
         // startTime of 100 with 12.9 s elapsed yields 87.
         ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
         GUI.skin = skinnext;
 
-            if (zaman.isFinished == win)
+            if (zaman.isFinished)
          {
 
 
@@ -69,7 +68,7 @@ public class Level6_Unlocker : MonoBehaviour {
 
 
 
-            if (lvl6_3yildiz == win) // LEVEL COMPLETED
+            if (lvl6_3yildiz) // LEVEL COMPLETED
              {
                 // The same rectangle is used by all three grades, and only one flag is true after
                 // grading, so at most one button appears.
@@ -87,7 +86,7 @@ public class Level6_Unlocker : MonoBehaviour {
                     Time.timeScale = 1;
                 }
             }
-            if (lvl6_2yildiz == win) // LEVEL COMPLETED
+            if (lvl6_2yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {
@@ -106,7 +105,7 @@ public class Level6_Unlocker : MonoBehaviour {
                 }
             }
 
-            if (lvl6_1yildiz == win) // LEVEL COMPLETED
+            if (lvl6_1yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {

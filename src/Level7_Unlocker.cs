@@ -39,13 +39,12 @@ public class Level7_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool win = true;
         // The value is refreshed on every OnGUI call, so the grade follows the clock until the
         // button is pressed.
         ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
         GUI.skin = skinnext;
 
-            if (zaman.isFinished == win)
+            if (zaman.isFinished)
          {
 
 
@@ -67,7 +66,7 @@ public class Level7_Unlocker : MonoBehaviour {
 
 
 
-            if (lvl7_3yildiz == win) // LEVEL COMPLETED
+            if (lvl7_3yildiz) // LEVEL COMPLETED
              {
                 // GUI.Button returns true only for the click event in OnGUI, so this body runs
                 // once per press even though OnGUI runs several times each frame.
@@ -88,7 +87,7 @@ public class Level7_Unlocker : MonoBehaviour {
                     Time.timeScale = 1;
                 }
             }
-            if (lvl7_2yildiz == win) // LEVEL COMPLETED
+            if (lvl7_2yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {
@@ -105,7 +104,7 @@ public class Level7_Unlocker : MonoBehaviour {
                 }
             }
 
-            if (lvl7_1yildiz == win) // LEVEL COMPLETED
+            if (lvl7_1yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {

@@ -39,13 +39,12 @@ public class Level8_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool win = true;
         // Example: startTime 150 and 149.4 s since load gives 0.6, which truncates to 0, so a
         // bound of 0 is still met.
         ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
         GUI.skin = skinnext;
 
-            if (zaman.isFinished == win)
+            if (zaman.isFinished)
          {
 
 
@@ -67,7 +66,7 @@ public class Level8_Unlocker : MonoBehaviour {
 
 
 
-            if (lvl8_3yildiz == win) // LEVEL COMPLETED
+            if (lvl8_3yildiz) // LEVEL COMPLETED
              {
                 // The width term Screen.width - Screen.width / 1.12 is about 10.7% of the screen,
                 // or 85.7 px on an 800 px wide display.
@@ -86,7 +85,7 @@ public class Level8_Unlocker : MonoBehaviour {
                     Time.timeScale = 1;
                 }
             }
-            if (lvl8_2yildiz == win) // LEVEL COMPLETED
+            if (lvl8_2yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {
@@ -105,7 +104,7 @@ public class Level8_Unlocker : MonoBehaviour {
                 }
             }
 
-            if (lvl8_1yildiz == win) // LEVEL COMPLETED
+            if (lvl8_1yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {

@@ -39,12 +39,11 @@ public class Level9_Unlocker : MonoBehaviour {
     }
     void OnGUI()
     {
-        bool win = true;
         // With those sample bounds, 74 seconds left matches only the two-star range.
         ZamanYildiz = (int)(zaman.startTime - Time.timeSinceLevelLoad);
         GUI.skin = skinnext;
 
-            if (zaman.isFinished == win)
+            if (zaman.isFinished)
          {
 
 
@@ -66,7 +65,7 @@ public class Level9_Unlocker : MonoBehaviour {
 
 
 
-            if (lvl9_3yildiz == win) // LEVEL COMPLETED
+            if (lvl9_3yildiz) // LEVEL COMPLETED
              {
                 // The rectangle depends on the current screen size, so it scales with resolution
                 // instead of using fixed pixels.
@@ -86,7 +85,7 @@ public class Level9_Unlocker : MonoBehaviour {
                     Time.timeScale = 1;
                 }
             }
-            if (lvl9_2yildiz == win) // LEVEL COMPLETED
+            if (lvl9_2yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {
@@ -103,7 +102,7 @@ public class Level9_Unlocker : MonoBehaviour {
                 }
             }
 
-            if (lvl9_1yildiz == win) // LEVEL COMPLETED
+            if (lvl9_1yildiz) // LEVEL COMPLETED
              {
                 if (GUI.Button(new Rect((Screen.width / 1.68f), Screen.height / 1.65f, Screen.width - (Screen.width / 1.12f), Screen.height / 6), ""))
                 {
