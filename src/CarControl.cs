@@ -100,7 +100,6 @@ public class CarControl : MonoBehaviour
 
     public virtual void Update()
     {
-        bool _back = true;
         // Speed is in km/h, 10 m/s reads 36; drag rises with speed, 0.2 at 20 m/s.
         Speed = rigidbody.velocity.magnitude * 3.6f;
         rigidbody.drag = rigidbody.velocity.magnitude / 100;
@@ -115,7 +114,7 @@ public class CarControl : MonoBehaviour
         {
             // Whichever of ilerivites and gerivites is active sets the gas direction; only Moved
             // touches press, and any ending touch releases.
-            if (ilerivites.active == _back)
+            if (ilerivites.active)
             {
                 if (_Items[_I].phase == TouchPhase.Moved && GasButton1.HitTest(_Items[_I].position))
                 {
@@ -129,7 +128,7 @@ public class CarControl : MonoBehaviour
                 }
             }
 
-            if (gerivites.active == _back)
+            if (gerivites.active)
             {
                 if (_Items[_I].phase == TouchPhase.Moved && GasButton1.HitTest(_Items[_I].position))
                 {

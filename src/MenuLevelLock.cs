@@ -223,9 +223,6 @@ public class MenuLevelLock : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		// flag is never reassigned, so the `enabled == flag` tests below are the same as testing
-		// enabled alone.
-		bool flag = true;
 		// Levels 1 and 2 get the same unlocked setup whether the value is 1 or 0, so a fresh save
 		// with 0 still lets both be played. Any other value matches neither branch and leaves both
 		// levels as they were.
@@ -514,110 +511,108 @@ public class MenuLevelLock : MonoBehaviour
 			level24Locked.enabled = true;
             level24Collider.SetActive(false);
 		}
-		Touch touch = default(Touch);
-		foreach (Touch val in Input.touches)
+		foreach (Touch touch in Input.touches)
 		{
-			touch = val;
 			// Only a touch's first frame (Began) counts, so a finger held on an icon fires once
 			// per touch. A locked level has its unlocked texture disabled, which makes taps on it
 			// do nothing. HitTest takes screen pixel coordinates, which is what Touch.position
 			// supplies.
-			if (level1Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level1Unlocked.HitTest(touch.position))
+			if (level1Unlocked.enabled && touch.phase == TouchPhase.Began && level1Unlocked.HitTest(touch.position))
 			{
 				// Each scene name must match a scene added to the build. The names follow no
 				// single pattern across the 24 levels, so renaming a scene means checking its
 				// string here.
 				Application.LoadLevel("level1new");
 			}
-			if (level2Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level2Unlocked.HitTest(touch.position))
+			if (level2Unlocked.enabled && touch.phase == TouchPhase.Began && level2Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel2");
 			}
-			if (level3Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level3Unlocked.HitTest(touch.position))
+			if (level3Unlocked.enabled && touch.phase == TouchPhase.Began && level3Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel3");
 			}
-			if (level4Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level4Unlocked.HitTest(touch.position))
+			if (level4Unlocked.enabled && touch.phase == TouchPhase.Began && level4Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel4");
 			}
-			if (level5Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level5Unlocked.HitTest(touch.position))
+			if (level5Unlocked.enabled && touch.phase == TouchPhase.Began && level5Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel5");
 			}
-			if (level6Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level6Unlocked.HitTest(touch.position))
+			if (level6Unlocked.enabled && touch.phase == TouchPhase.Began && level6Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel6");
 			}
-			if (level7Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level7Unlocked.HitTest(touch.position))
+			if (level7Unlocked.enabled && touch.phase == TouchPhase.Began && level7Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel7");
 			}
-			if (level8Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level8Unlocked.HitTest(touch.position))
+			if (level8Unlocked.enabled && touch.phase == TouchPhase.Began && level8Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel8");
 			}
-			if (level9Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level9Unlocked.HitTest(touch.position))
+			if (level9Unlocked.enabled && touch.phase == TouchPhase.Began && level9Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel9");
 			}
-			if (level10Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level10Unlocked.HitTest(touch.position))
+			if (level10Unlocked.enabled && touch.phase == TouchPhase.Began && level10Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel10");
 			}
-			if (level11Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level11Unlocked.HitTest(touch.position))
+			if (level11Unlocked.enabled && touch.phase == TouchPhase.Began && level11Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel11");
 			}
-			if (level12Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level12Unlocked.HitTest(touch.position))
+			if (level12Unlocked.enabled && touch.phase == TouchPhase.Began && level12Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel12");
 			}
-			if (level13Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level13Unlocked.HitTest(touch.position))
+			if (level13Unlocked.enabled && touch.phase == TouchPhase.Began && level13Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel13");
 			}
-			if (level14Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level14Unlocked.HitTest(touch.position))
+			if (level14Unlocked.enabled && touch.phase == TouchPhase.Began && level14Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel14");
 			}
-			if (level15Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level15Unlocked.HitTest(touch.position))
+			if (level15Unlocked.enabled && touch.phase == TouchPhase.Began && level15Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel15");
 			}
-			if (level16Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level16Unlocked.HitTest(touch.position))
+			if (level16Unlocked.enabled && touch.phase == TouchPhase.Began && level16Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel16");
 			}
-			if (level17Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level17Unlocked.HitTest(touch.position))
+			if (level17Unlocked.enabled && touch.phase == TouchPhase.Began && level17Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel17");
 			}
-			if (level18Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level18Unlocked.HitTest(touch.position))
+			if (level18Unlocked.enabled && touch.phase == TouchPhase.Began && level18Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel18");
 			}
-			if (level19Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level19Unlocked.HitTest(touch.position))
+			if (level19Unlocked.enabled && touch.phase == TouchPhase.Began && level19Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel19");
 			}
-			if (level20Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level20Unlocked.HitTest(touch.position))
+			if (level20Unlocked.enabled && touch.phase == TouchPhase.Began && level20Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("sozlevel20");
 			}
-			if (level21Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level21Unlocked.HitTest(touch.position))
+			if (level21Unlocked.enabled && touch.phase == TouchPhase.Began && level21Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("level21new");
 			}
-			if (level22Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level22Unlocked.HitTest(touch.position))
+			if (level22Unlocked.enabled && touch.phase == TouchPhase.Began && level22Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("level22new");
 			}
-			if (level23Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level23Unlocked.HitTest(touch.position))
+			if (level23Unlocked.enabled && touch.phase == TouchPhase.Began && level23Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("level23new");
 			}
-			if (level24Unlocked.enabled == flag && touch.phase == TouchPhase.Began && level24Unlocked.HitTest(touch.position))
+			if (level24Unlocked.enabled && touch.phase == TouchPhase.Began && level24Unlocked.HitTest(touch.position))
 			{
 				Application.LoadLevel("level24new");
 			}

@@ -16,9 +16,8 @@ public class Spin : MonoBehaviour
 
     public virtual void Update()
     {
-        bool _rotate = true;
         // Clearing the shared static rotate stops every Spin object at once.
-        if (Spin.rotate == _rotate)
+        if (Spin.rotate)
         {
             transform.Rotate(0, (1 * Time.deltaTime) * TurnSpeed, 0);
         }

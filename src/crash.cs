@@ -42,7 +42,6 @@ public class crash : MonoBehaviour {
 
 	public void OnGUI ()
 	{
-		bool Active = true;
 
 		GUI.skin = SkinCrash;
 	
@@ -50,7 +49,7 @@ public class crash : MonoBehaviour {
 		{
 			cerceve.active = true;
 	
-			if(dead == Active)
+			if(dead)
 			{
 				CrashDeisgn.active = true;
 				// Time slows to a tenth instead of stopping, so the crash plays out slowly.

@@ -44,9 +44,8 @@ public class duraklat : MonoBehaviour {
 	}
 
 	public void OnGUI () {
-		bool ActiveOK = true;
 
-		if(Pause == ActiveOK)
+		if(Pause)
 		{
 			GUI.skin = Resume;
 			// Rows sit at height/3.5, /2.5, /1.92 and /1.58. Each button is about a quarter of the

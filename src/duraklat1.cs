@@ -40,9 +40,8 @@ public class duraklat1 : MonoBehaviour {
 	}
 
 	public void OnGUI () {
-		bool ActiveOK = true;
 
-		if(Pause == ActiveOK)
+		if(Pause)
 		{
 			// Re-enabled on every OnGUI pass while paused.
 			PauseMenuBackGround.active = true;

@@ -52,14 +52,13 @@ public class parkson : MonoBehaviour
 
 	
 	virtual public  void OnGUI(){
-	bool f=true;
 	     GUI.skin = customSkin;
 	     if(isFinished==true)
      {
    
      	 GUI.Label (new Rect(150,0,700,500),yes);
-     	 // f is always true here, so the game freezes while the panel is shown.
-     	 if(isFinished == f){
+     	 // The game freezes while the panel is shown.
+     	 if(isFinished){
          Time.timeScale = 0;}
      	  if(GUI.Button(new Rect(330,350,160,45), "ILERI")) {
          // The fields below are still set this frame. timeScale is global, so it must be restored

@@ -18,7 +18,6 @@ public class pausemenu : MonoBehaviour {
 	}
 
 	public void OnGUI () {
-		bool ActiveOK = true;
 
 		GUI.skin = PauseSkin;
 		// Screen.height/1000 is integer division, so it is 0 below 1000 px, e.g. 720/1000 = 0.
@@ -30,7 +29,7 @@ public class pausemenu : MonoBehaviour {
 			Time.timeScale = 0;
 		}
 
-		if(Pause == ActiveOK)
+		if(Pause)
 		{
 			GUI.skin = Resume;
 			if(GUI.Button(new Rect(Screen.width/2.52f,Screen.height/3.4f,Screen.width - Screen.width/1.3f,Screen.height/9),"" ))

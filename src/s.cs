@@ -34,8 +34,6 @@ public class s : MonoBehaviour {
 	{
 
 
-		// ActiveYesNo is always true, so the prompt shows whenever LevelMenuSifirla is set.
-		bool ActiveYesNo = true;
 
 
 		GUI.skin = sifirla;
@@ -78,7 +76,7 @@ public class s : MonoBehaviour {
 		}
 
 		// Yes/No are drawn every OnGUI pass until No clears the flag or Yes quits.
-		if(LevelMenuSifirla == ActiveYesNo)
+		if(LevelMenuSifirla)
 		{
 			SorSifirlansin.active = true;
 

@@ -134,7 +134,6 @@ public class zaman : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool finished = true;
 		GUI.skin = skin1;
 		Puan = (int)(startTime - Time.timeSinceLevelLoad);
 		TimeString.text = Puan.ToString();
@@ -143,7 +142,7 @@ public class zaman : MonoBehaviour
 			Puan = 0;
 			TimeIsUp();
 		}
-		if (isFinished == finished)
+		if (isFinished)
 		{
 			cerceve.active = true;
 			if (!(Puan < birinci))
