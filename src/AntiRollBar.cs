@@ -19,7 +19,6 @@ public class AntiRollBar : MonoBehaviour
     public virtual void FixedUpdate()
     {
         WheelHit _hit;
-        _hit = default(WheelHit);
         float _travelL = 1.0f;
         float _travelR = 1.0f;
         bool _groundedL = WheelL.GetGroundHit(out _hit);

@@ -20,14 +20,12 @@ public class CarParkingSpot : MonoBehaviour
 	public virtual void Update()
 	{
 		int sensorCount = 0;
-		Bounds bounds = default(Bounds);
-		float speed = default(float);
 		GameObject carObject = GameObject.FindGameObjectWithTag("car");
 		if (carObject)
 		{
 			// The world-space bounds are axis-aligned, so a rotated spot covers more area than its
 			// shape.
-			bounds = gameObject.collider.bounds;
+			Bounds bounds = gameObject.collider.bounds;
 			GameObject[] sensors = GameObject.FindGameObjectsWithTag("carsensor");
 			for (int i = 0; i < sensors.Length; i++)
 			{
@@ -41,7 +39,7 @@ public class CarParkingSpot : MonoBehaviour
 			{
 				// Converts m/s to km/h. For example, 0.13 m/s is 0.468 km/h, which is under 0.5
 				// and counts as stopped.
-				speed = carObject.rigidbody.velocity.magnitude * 3.6f;
+				float speed = carObject.rigidbody.velocity.magnitude * 3.6f;
 				if (!(speed >= 0.5f))
 				{
 					gameScript.carParked = true;

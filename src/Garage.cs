@@ -26,12 +26,10 @@ public class Garage : MonoBehaviour
 		if (parkCar)
 		{
 			int carSensorCount = 0;
-			Bounds carBounds = default(Bounds);
-			float carSpeed = default(float);
 			GameObject carObject = GameObject.FindGameObjectWithTag("car");
 			if (carObject)
 			{
-				carBounds = gameObject.collider.bounds;
+				Bounds carBounds = gameObject.collider.bounds;
 				GameObject[] carSensors = GameObject.FindGameObjectsWithTag("carsensor");
 				for (int i = 0; i < carSensors.Length; i++)
 				{
@@ -45,7 +43,7 @@ public class Garage : MonoBehaviour
 				if (carSensorCount >= 4)
 				{
 					// km/h; under 0.5 counts as stopped.
-					carSpeed = carObject.rigidbody.velocity.magnitude * 3.6f;
+					float carSpeed = carObject.rigidbody.velocity.magnitude * 3.6f;
 					if (!(carSpeed >= 0.5f))
 					{
 						gameScript.carParked = true;
@@ -67,12 +65,10 @@ public class Garage : MonoBehaviour
 			return;
 		}
 		int trailerSensorCount = 0;
-		Bounds trailerBounds = default(Bounds);
-		float trailerSpeed = default(float);
 		GameObject trailerObject = GameObject.FindGameObjectWithTag("trailer");
 		if (trailerObject)
 		{
-			trailerBounds = gameObject.collider.bounds;
+			Bounds trailerBounds = gameObject.collider.bounds;
 			GameObject[] trailerSensors = GameObject.FindGameObjectsWithTag("sensor");
 			for (int j = 0; j < trailerSensors.Length; j++)
 			{
@@ -83,7 +79,7 @@ public class Garage : MonoBehaviour
 			}
 			if (trailerSensorCount >= 5)
 			{
-				trailerSpeed = trailerObject.rigidbody.velocity.magnitude * 3.6f;
+				float trailerSpeed = trailerObject.rigidbody.velocity.magnitude * 3.6f;
 				if (!(trailerSpeed >= 0.5f))
 				{
 					gameScript.trailerParked = true;

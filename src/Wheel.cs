@@ -16,8 +16,8 @@ public class Wheel : MonoBehaviour
 
 	public virtual void Update()
 	{
-		RaycastHit hitInfo = default(RaycastHit);
-		Vector3 position = default(Vector3);
+		RaycastHit hitInfo;
+		Vector3 position;
 		// The cast reaches radius plus suspension travel below the collider.
 		if (Physics.Raycast(wCollider.transform.position, -wCollider.transform.up, out hitInfo, wCollider.radius + wCollider.suspensionDistance))
 		{

@@ -20,9 +20,7 @@ public class Connet_t : MonoBehaviour
             {
                 GameObject _guide = GameObject.FindGameObjectWithTag("guide");
                 GameObject _hook = GameObject.FindGameObjectWithTag("hook");
-                float _distance;
-                _distance = default(float);
-                _distance = Vector3.Distance(_guide.transform.position, _hook.transform.position);
+                float _distance = Vector3.Distance(_guide.transform.position, _hook.transform.position);
                 // Guide and hook must be under 0.3 apart; a non-kinematic guide connects, a
                 // kinematic one disconnects.
                 if (!(_distance >= 0.3f))

@@ -17,14 +17,12 @@ public class parkingspot : MonoBehaviour
 	public virtual void Update()
 	{
 		int sensorCount = 0;
-		Bounds bounds = default(Bounds);
-		float speed = default(float);
 		// Only the trailer is checked here. When no trailer exists, trailerParked is left
 		// untouched.
 		GameObject trailerObject = GameObject.FindGameObjectWithTag("trailer");
 		if (trailerObject)
 		{
-			bounds = gameObject.collider.bounds;
+			Bounds bounds = gameObject.collider.bounds;
 			GameObject[] sensors = GameObject.FindGameObjectsWithTag("sensor");
 			for (int i = 0; i < sensors.Length; i++)
 			{
@@ -37,7 +35,7 @@ public class parkingspot : MonoBehaviour
 			if (sensorCount >= 5)
 			{
 				// km/h; under 0.5 counts as stopped. With several spots, the last one to run wins.
-				speed = trailerObject.rigidbody.velocity.magnitude * 3.6f;
+				float speed = trailerObject.rigidbody.velocity.magnitude * 3.6f;
 				if (!(speed >= 0.5f))
 				{
 					gameScript.trailerParked = true;
