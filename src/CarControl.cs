@@ -94,8 +94,8 @@ public class CarControl : MonoBehaviour
         // COM's local position is scaled per axis, so (0, 0.5, 0) on a scale of 2 becomes (0, 1,
         // 0).
         rigidbody.centerOfMass = new Vector3(COM.localPosition.x * transform.localScale.x, COM.localPosition.y * transform.localScale.y, COM.localPosition.z * transform.localScale.z);
-        direksiyon = (Direksiyon)GameObject.Find("Direksiyon").GetComponent("Direksiyon");
-        direksiyonAndroid = (DireksiyonAndroid)GameObject.Find("Direksiyon").GetComponent("DireksiyonAndroid");
+        direksiyon = GameObject.Find("Direksiyon").GetComponent<Direksiyon>();
+        direksiyonAndroid = GameObject.Find("Direksiyon").GetComponent<DireksiyonAndroid>();
     }
 
     public virtual void Update()

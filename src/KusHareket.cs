@@ -10,8 +10,8 @@ public class KusHareket : MonoBehaviour
 
     public virtual void Start()
     {
-        direksiyon = (Direksiyon)GameObject.Find("Direksiyon").GetComponent("Direksiyon");
-        direksiyonAndroid = (DireksiyonAndroid)GameObject.Find("Direksiyon").GetComponent("DireksiyonAndroid");
+        direksiyon = GameObject.Find("Direksiyon").GetComponent<Direksiyon>();
+        direksiyonAndroid = GameObject.Find("Direksiyon").GetComponent<DireksiyonAndroid>();
     }
 
     public virtual void Update()

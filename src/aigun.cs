@@ -30,7 +30,7 @@ public class aigun : MonoBehaviour
 
     public virtual void Update()
     {
-        if ((bool) this.target)
+        if (this.target)
         {
             float _distance = Vector3.Distance(this.target.position, transform.position);
             Quaternion _rotation = Quaternion.LookRotation(this.target.position - transform.position);

@@ -253,19 +253,19 @@ public class game : MonoBehaviour
 		if (crashed)
 		{
 			// Integer division centres the label. A width of 1280 gives x 421.
-			GUI.Label(new Rect((float)((Screen.width - 438) / 2), (float)((Screen.height - 65) / 2), 438f, 65f), string.Empty, "crashed");
+			GUI.Label(new Rect((Screen.width - 438) / 2, (Screen.height - 65) / 2, 438f, 65f), string.Empty, "crashed");
 		}
 		else if (outOfTime)
 		{
-			GUI.Label(new Rect((float)((Screen.width - 624) / 2), (float)((Screen.height - 65) / 2), 624f, 65f), string.Empty, "outoftime");
+			GUI.Label(new Rect((Screen.width - 624) / 2, (Screen.height - 65) / 2, 624f, 65f), string.Empty, "outoftime");
 		}
 		else if (cargoLost)
 		{
-			GUI.Label(new Rect((float)((Screen.width - 576) / 2), (float)((Screen.height - 65) / 2), 576f, 65f), string.Empty, "cargolost");
+			GUI.Label(new Rect((Screen.width - 576) / 2, (Screen.height - 65) / 2, 576f, 65f), string.Empty, "cargolost");
 		}
 		if (nextLevel)
 		{
-			GUI.Label(new Rect((float)((Screen.width - 454) / 2), (float)((Screen.height - 94) / 2), 454f, 94f), string.Empty, "clear");
+			GUI.Label(new Rect((Screen.width - 454) / 2, (Screen.height - 94) / 2, 454f, 94f), string.Empty, "clear");
 		}
 	}
 

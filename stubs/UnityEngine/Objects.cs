@@ -131,14 +131,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components)
-				if (c.GetType().Name == type && !c.destroyed)
-					return c;
-			return null;
-		}
-
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject o in Host.Objects)
