@@ -107,21 +107,18 @@ public class CarControl : MonoBehaviour
         EngineRPM = ((Wheel_FL.rpm + Wheel_FR.rpm) / 2) * GearRatio[CurrentGear];
         ShiftGears();
         motorInput = Input.GetAxis("Vertical");
-        int _I = 0;
-        Touch[] _Items = Input.touches;
-        int _l = _Items.Length;
-        while (_I < _l)
+        foreach (Touch touch in Input.touches)
         {
             // Whichever of ilerivites and gerivites is active sets the gas direction; only Moved
             // touches press, and any ending touch releases.
             if (ilerivites.active)
             {
-                if (_Items[_I].phase == TouchPhase.Moved && GasButton1.HitTest(_Items[_I].position))
+                if (touch.phase == TouchPhase.Moved && GasButton1.HitTest(touch.position))
                 {
                     motorInput = 1;
                     GasButton.active = true;
                 }
-                else if (_Items[_I].phase == TouchPhase.Ended && GasButton != null)
+                else if (touch.phase == TouchPhase.Ended && GasButton != null)
                 {
                     motorInput = 0;
                     GasButton.active = false;
@@ -130,32 +127,30 @@ public class CarControl : MonoBehaviour
 
             if (gerivites.active)
             {
-                if (_Items[_I].phase == TouchPhase.Moved && GasButton1.HitTest(_Items[_I].position))
+                if (touch.phase == TouchPhase.Moved && GasButton1.HitTest(touch.position))
                 {
                     motorInput = -1;
                     GasButton.active = true;
                 }
-                else if (_Items[_I].phase == TouchPhase.Ended && GasButton != null)
+                else if (touch.phase == TouchPhase.Ended && GasButton != null)
                 {
                     motorInput = 0;
                     GasButton.active = false;
                 }
             }
 
-            if (_Items[_I].phase == TouchPhase.Moved && breakeButton1.HitTest(_Items[_I].position))
+            if (touch.phase == TouchPhase.Moved && breakeButton1.HitTest(touch.position))
             {
                 Wheel_FL.brakeTorque = 100;
                 Wheel_FR.brakeTorque = 100;
                 breakeButton.active = true;
             }
-            else if (_Items[_I].phase == TouchPhase.Ended && breakeButton != null)
+            else if (touch.phase == TouchPhase.Ended && breakeButton != null)
             {
                 Wheel_FL.brakeTorque = 0;
                 Wheel_FR.brakeTorque = 0;
                 breakeButton.active = false;
             }
-
-            _I++;
         }
 
         if (direksiyonAndroid)
@@ -214,11 +209,11 @@ public class CarControl : MonoBehaviour
     {
         GUI.skin = tgskin;
         // On a 1280-pixel screen the toggle sits at x ≈ 45 and is about 147 wide.
-        bool _temp_bool = GUI.Toggle(new Rect((Screen.width / 28), Screen.height / 3.5f, Screen.width - Screen.width / 1.13f, (Screen.height / 3)), toggleBool, string.Empty);
-        if (_temp_bool != toggleBool)
+        bool newToggle = GUI.Toggle(new Rect(Screen.width / 28, Screen.height / 3.5f, Screen.width - Screen.width / 1.13f, Screen.height / 3), toggleBool, string.Empty);
+        if (newToggle != toggleBool)
         {
             // Unchecked selects reverse, checked selects forward.
-            if (!_temp_bool)
+            if (!newToggle)
             {
                 Debug.Log("Toggle was enabled");
                 gerivites.active = true;
@@ -231,7 +226,7 @@ public class CarControl : MonoBehaviour
                 ilerivites.active = true;
             }
 
-            toggleBool = _temp_bool;
+            toggleBool = newToggle;
         }
     }
 
@@ -241,10 +236,10 @@ public class CarControl : MonoBehaviour
     /// </summary>
     public virtual void ShiftGears()
     {
-        int _AppropriateGear;
+        int appropriateGear;
         if (EngineRPM >= MaxEngineRPM)
         {
-            _AppropriateGear = CurrentGear;
+            appropriateGear = CurrentGear;
             for (int i = 0; i < GearRatio.Length; i++)
             {
                 if (!(Wheel_FL.rpm * GearRatio[i] < MaxEngineRPM))
@@ -252,16 +247,16 @@ public class CarControl : MonoBehaviour
                     continue;
                 }
 
-                _AppropriateGear = i;
+                appropriateGear = i;
                 break;
             }
 
-            CurrentGear = _AppropriateGear;
+            CurrentGear = appropriateGear;
         }
 
         if (EngineRPM <= MinEngineRPM)
         {
-            _AppropriateGear = CurrentGear;
+            appropriateGear = CurrentGear;
             // Ratios {4, 2, 1} at 300 rpm give 300, 600, then 1200, so index 0; negative reverse
             // rpm never passes.
             for (int j = GearRatio.Length - 1; j >= 0; j--)
@@ -271,11 +266,11 @@ public class CarControl : MonoBehaviour
                     continue;
                 }
 
-                _AppropriateGear = j;
+                appropriateGear = j;
                 break;
             }
 
-            CurrentGear = _AppropriateGear;
+            CurrentGear = appropriateGear;
         }
     }
 }
