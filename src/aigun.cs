@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -37,24 +36,23 @@ public class aigun : MonoBehaviour
             transform.rotation = Quaternion.Slerp(transform.rotation, _rotation, Time.deltaTime * damp);
             // Fires at most once per whole second while the car is within chaseRange; seconds
             // divisible by 150, such as 0, 150 and 300, never fire.
-            int _second = ((int) Time.time);
-            int _remainder = (_second % 150);
-            if (!(_distance >= chaseRange) && _remainder != 0)
+            int _second = (int) Time.time;
+            int _remainder = _second % 150;
+            if (_distance < chaseRange && _remainder != 0)
             {
                 Shoot(_second);
             }
         }
     }
 
-    public virtual void Shoot(object second)
+    public virtual void Shoot(int second)
     {
-        // second arrives boxed, so the runtime compares values; savedTime keeps the last second
-        // fired, e.g. 151 until 152 begins.
-        if (!RuntimeServices.EqualityOperator(second, savedTime))
+        // savedTime keeps the last second fired, e.g. 151 until 152 begins.
+        if (second != savedTime)
         {
             Transform _Instance = (Transform) Instantiate(bullet, FirePoint.position, UnityEngine.Random.rotation);
             _Instance.rigidbody.AddForce(transform.forward * 2000);
-            savedTime = RuntimeServices.UnboxInt32(second);
+            savedTime = second;
         }
     }
 
