@@ -77,7 +77,7 @@ public class Car : MonoBehaviour
 		{
 			// Magnitude is never negative, so the brake branch runs when carSpeed is 1 or more.
 			// Below that, the brake pad drives in reverse.
-			if (carSpeed > 0.01f || !(carSpeed >= -0.01f))
+			if (carSpeed > 0.01f || carSpeed < -0.01f)
 			{
 				backLeft.brakeTorque = brakeTorque;
 				backRight.brakeTorque = brakeTorque;

@@ -163,7 +163,7 @@ public class CarControl : MonoBehaviour
 
         // Pitch runs from 1 at standstill up to a cap of 2.
         audio.pitch = Mathf.Abs(EngineRPM / MaxEngineRPM) + 1.0f;
-        if (!(audio.pitch <= 2.0f))
+        if (audio.pitch > 2.0f)
         {
             audio.pitch = 2.0f;
         }
@@ -242,7 +242,7 @@ public class CarControl : MonoBehaviour
             appropriateGear = CurrentGear;
             for (int i = 0; i < GearRatio.Length; i++)
             {
-                if (!(Wheel_FL.rpm * GearRatio[i] < MaxEngineRPM))
+                if (Wheel_FL.rpm * GearRatio[i] >= MaxEngineRPM)
                 {
                     continue;
                 }
@@ -261,7 +261,7 @@ public class CarControl : MonoBehaviour
             // rpm never passes.
             for (int j = GearRatio.Length - 1; j >= 0; j--)
             {
-                if (!(Wheel_FL.rpm * GearRatio[j] > MinEngineRPM))
+                if (Wheel_FL.rpm * GearRatio[j] <= MinEngineRPM)
                 {
                     continue;
                 }

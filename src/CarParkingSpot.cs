@@ -40,7 +40,7 @@ public class CarParkingSpot : MonoBehaviour
 				// Converts m/s to km/h. For example, 0.13 m/s is 0.468 km/h, which is under 0.5
 				// and counts as stopped.
 				float speed = carObject.rigidbody.velocity.magnitude * 3.6f;
-				if (!(speed >= 0.5f))
+				if (speed < 0.5f)
 				{
 					gameScript.carParked = true;
 				}

@@ -18,7 +18,7 @@ public class Fire : MonoBehaviour
     public virtual void Update()
     {
         // Fires at most once per fireRate seconds; the default 0.1 allows ten shells a second.
-        if (!(Time.time <= nextFire))
+        if (Time.time > nextFire)
         {
             nextFire = Time.time + fireRate;
             Transform _Instance = (Transform)Instantiate(Bullet, GameObject.Find("Car").transform.position, UnityEngine.Random.rotation);

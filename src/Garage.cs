@@ -44,7 +44,7 @@ public class Garage : MonoBehaviour
 				{
 					// km/h; under 0.5 counts as stopped.
 					float carSpeed = carObject.rigidbody.velocity.magnitude * 3.6f;
-					if (!(carSpeed >= 0.5f))
+					if (carSpeed < 0.5f)
 					{
 						gameScript.carParked = true;
 					}
@@ -80,7 +80,7 @@ public class Garage : MonoBehaviour
 			if (trailerSensorCount >= 5)
 			{
 				float trailerSpeed = trailerObject.rigidbody.velocity.magnitude * 3.6f;
-				if (!(trailerSpeed >= 0.5f))
+				if (trailerSpeed < 0.5f)
 				{
 					gameScript.trailerParked = true;
 				}

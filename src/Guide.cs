@@ -57,7 +57,7 @@ public class Guide : MonoBehaviour
 	{
 		if (connect)
 		{
-			if (!(timer >= 1f))
+			if (timer < 1f)
 			{
 				timer += connectSpeed * Time.deltaTime;
 				// The target is re-read each step so the guide follows a moving hook.

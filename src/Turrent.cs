@@ -17,7 +17,7 @@ public class Turrent : MonoBehaviour
 
     public virtual void Update()
     {
-        if (!(Time.time <= nextFire))
+        if (Time.time > nextFire)
         {
             nextFire = Time.time + fireRate;
             // Shells appear at the object named Spawn, pushed 100 along this object's forward

@@ -23,7 +23,7 @@ public class Connet_t : MonoBehaviour
                 float _distance = Vector3.Distance(_guide.transform.position, _hook.transform.position);
                 // Guide and hook must be under 0.3 apart; a non-kinematic guide connects, a
                 // kinematic one disconnects.
-                if (!(_distance >= 0.3f))
+                if (_distance < 0.3f)
                 {
                     if (!_guide.rigidbody.isKinematic)
                     {

@@ -86,7 +86,7 @@ public class game : MonoBehaviour
 		sec = (int)(timeLeft % 60f);
 		if (runTimer)
 		{
-			if (!(timeLeft <= 0f))
+			if (timeLeft > 0f)
 			{
 				timeLeft -= 1f * Time.deltaTime;
 			}
@@ -99,7 +99,7 @@ public class game : MonoBehaviour
 		}
 		if (setTimer)
 		{
-			if (!(timer >= timerDelay))
+			if (timer < timerDelay)
 			{
 				timer += 1f * Time.deltaTime;
 			}

@@ -36,7 +36,7 @@ public class parkingspot : MonoBehaviour
 			{
 				// km/h; under 0.5 counts as stopped. With several spots, the last one to run wins.
 				float speed = trailerObject.rigidbody.velocity.magnitude * 3.6f;
-				if (!(speed >= 0.5f))
+				if (speed < 0.5f)
 				{
 					gameScript.trailerParked = true;
 				}

@@ -145,15 +145,15 @@ public class zaman : MonoBehaviour
 		if (isFinished)
 		{
 			cerceve.active = true;
-			if (!(Puan < birinci))
+			if (Puan >= birinci)
 			{
 				new3_yildiz.active = true;
 			}
-			if (!(Puan > ikinci) && !(Puan < ikincison))
+			if (Puan <= ikinci && Puan >= ikincison)
 			{
 				new2_yildiz.active = true;
 			}
-			if (!(Puan > ucuncu) && !(Puan < ucuncuson))
+			if (Puan <= ucuncu && Puan >= ucuncuson)
 			{
 				new1_yildiz.active = true;
 			}
