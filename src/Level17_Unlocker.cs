@@ -49,10 +49,6 @@ public class Level17_Unlocker : MonoBehaviour
 
 	public bool lvl17_1yildiz;
 
-	public Level17_Unlocker()
-	{
-	}
-
 	public virtual void Start()
 	{
 		zaman.isFinished = false;

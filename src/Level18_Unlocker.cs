@@ -48,10 +48,6 @@ public class Level18_Unlocker : MonoBehaviour
 
 	public bool lvl18_1yildiz;
 
-	public Level18_Unlocker()
-	{
-	}
-
 	public virtual void Start()
 	{
 		zaman.isFinished = false;

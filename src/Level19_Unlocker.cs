@@ -48,10 +48,6 @@ public class Level19_Unlocker : MonoBehaviour
 
 	public bool lvl19_1yildiz;
 
-	public Level19_Unlocker()
-	{
-	}
-
 	public virtual void Start()
 	{
 		zaman.isFinished = false;

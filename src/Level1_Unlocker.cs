@@ -47,10 +47,6 @@ public class Level1_Unlocker : MonoBehaviour
 
 	public bool lvl1_1yildiz;
 
-	public Level1_Unlocker()
-	{
-	}
-
 	public virtual void Start()
 	{
 		zaman.isFinished = false;

@@ -48,10 +48,6 @@ public class Level20_Unlocker : MonoBehaviour
 
 	public bool lvl20_1yildiz;
 
-	public Level20_Unlocker()
-	{
-	}
-
 	public virtual void Start()
 	{
 		zaman.isFinished = false;

@@ -48,10 +48,6 @@ public class Level2_Unlocker : MonoBehaviour
 
 	public bool lvl2_1yildiz;
 
-	public Level2_Unlocker()
-	{
-	}
-
 	public virtual void Start()
 	{
 		zaman.isFinished = false;

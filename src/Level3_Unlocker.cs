@@ -48,10 +48,6 @@ public class Level3_Unlocker : MonoBehaviour
 
 	public bool lvl3_1yildiz;
 
-	public Level3_Unlocker()
-	{
-	}
-
 	public virtual void Start()
 	{
 		zaman.isFinished = false;
