@@ -208,8 +208,7 @@ public class game : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = skin;
-		string text = FormatTime();
-		GUI.Label(new Rect(-300f, 0f, 200f, 30f), text, "time");
+		GUI.Label(new Rect(-300f, 0f, 200f, 30f), FormatTime(), "time");
 		if (!carParked)
 		{
 			GUI.Label(new Rect(500f, 10f, 118.666664f, 38.666668f), string.Empty, "cnpark");
@@ -274,7 +273,7 @@ public class game : MonoBehaviour
 	/// </summary>
 	public virtual string FormatTime()
 	{
-		string result = null;
+		string result;
 		if (min < 10)
 		{
 			result = "0" + min.ToString() + ":";

@@ -52,18 +52,18 @@ public class timert : MonoBehaviour
 
 		var minutes = 0;
 		var seconds = 0;
-		var x = "";
+		var timeText = "";
 
             // Example: 59.7 s gives 0 minutes and 59 seconds. The fraction is truncated.
             minutes = (int)(timeRemaining / 60);
 			
             seconds = (int)(timeRemaining % 60);
-			x = minutes + ":" + seconds.ToString("D2");
+			timeText = minutes + ":" + seconds.ToString("D2");
 
           
 
             // This displays a label in the upper left of the screen that shows the Countdown time.
-            GUI.Box (new Rect (10,13,150,60), "" +"\n"+ x);
+            GUI.Box (new Rect (10,13,150,60), "" +"\n"+ timeText);
 			
 
 	
